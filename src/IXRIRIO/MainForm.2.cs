@@ -8,9 +8,9 @@ using Infralution.Licensing;
 
 using Equin.ApplicationFramework;
 using OutlookStyleControls;
-using IXRIRIO.Model;
+using KF.Model;
 
-namespace IXRIRIO {
+namespace KF {
     public partial class MainForm : System.Windows.Forms.Form {
         /// <summary>
         /// The logger is named after the declaring type, so the log4net configuration can filter or

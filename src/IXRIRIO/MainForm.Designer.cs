@@ -1,4 +1,4 @@
-namespace IXRIRIO
+namespace KF
 {
 	partial class MainForm
 	{

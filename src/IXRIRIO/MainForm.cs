@@ -1,11 +1,11 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Equin.ApplicationFramework;
-using IXRIRIO.Model;
+using KF.Model;
 using log4net;
 using Infralution.Licensing;
 
-namespace IXRIRIO
+namespace KF
 {
 	/// <summary>
 	/// System main Windows form

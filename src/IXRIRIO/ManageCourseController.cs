@@ -2,10 +2,10 @@ using System.Collections.Generic;
 
 using log4net;
 
-using IXRIRIO.View;
-using IXRIRIO.Model;
+using KF.View;
+using KF.Model;
 
-namespace IXRIRIO {
+namespace KF {
     public class ManageCourseController {
         private CourseBackend courseBackend = null;
 

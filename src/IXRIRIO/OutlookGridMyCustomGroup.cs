@@ -1,6 +1,6 @@
 using OutlookStyleControls;
 
-namespace IXRIRIO {
+namespace KF {
     public class OutlookGridMyCustomGroup : OutlookgGridDefaultGroup {
         public override string Text {
             get {

@@ -3,7 +3,7 @@ using System.Collections;
 
 using OutlookStyleControls;
 
-namespace IXRIRIO {
+namespace KF {
     public class OutlookGridRowComparer : IComparer {
         
         /// <summary>

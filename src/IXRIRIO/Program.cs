@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using log4net;
 using log4net.Config;
 
-namespace IXRIRIO {
+namespace KF {
     internal sealed class Program {
         [STAThread]
         private static void Main(string[] args) {

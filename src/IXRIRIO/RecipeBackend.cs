@@ -7,9 +7,9 @@ using System.Data.SQLite;
 
 using log4net;
 
-using IXRIRIO.Model;
+using KF.Model;
 
-namespace IXRIRIO {
+namespace KF {
     public class RecipeBackend {
         private static readonly log4net.ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 

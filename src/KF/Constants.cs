@@ -75,6 +75,24 @@ namespace KF
 		
 		public static string LICENSE_PARAMETERS = "<LicenseParameters><RSAKeyValue><Modulus>ybko1PEsQAjNiJcvhmjwUOFcfIKYlZFL0PxdBOOulXRxY2SjtMtQhrq0DH64UtAbToZHNJk8gExXstQYLxuLLtGkooNT+/X0iheDv/bkADJasZUGVttNaLu9wvrNuaBdOxCXTNAgk+VO5tb6ziCjFL0xN/GgHep75vG1NYS9+pk=</Modulus><Exponent>AQAB</Exponent></RSAKeyValue><DesignSignature>hMwgoAT46+gFQkW5sq0EHjnk/NCQZqPJ7xsVHOxRv3Hes9psz840Zw+M5seSjXIMFbjvmb/jzPPmTGFGqFK0pPaMlXtUa65g2KxpjqXDuXmk831ze+vXuXc34xUfq+c9cgak/U9tiEcydaGGDVfJgXuL3yF0GkSUjbM3Uft+BfM=</DesignSignature><RuntimeSignature>dAnLqHb6PdvtDf26xB0s2mf13ZTV3xQbgUHeN6zz48ficFyNcSCNUFdvF5qc50IQ4XDhiEGmmKP8ZJec6yPItUlXrT96Oev47Jhd3oSMNgZ1l1npc65rVrYGuLaPUY8RXI8hy+XW6Z8FtoQ9RlpgKGx3ulODnaxpD9cXw7u3J4U=</RuntimeSignature><KeyStrength>7</KeyStrength></LicenseParameters>";
 		
+		#region Database columns
+		
+		public static string DATABASE_COLUMN_ID = "ID";
+		public static string DATABASE_COLUMN_DESCRIPTION = "Description";
+		public static string DATABASE_COLUMN_TYPE = "Type";
+		public static string DATABASE_COLUMN_BUFFET_ID = "Buffet_ID";
+		public static string DATABASE_COLUMN_CATEGORY_ID = "Category_ID";
+		public static string DATABASE_COLUMN_RECIPE_ID = "Recipe_ID";
+		public static string DATABASE_COLUMN_SALES_PRICE_1 = "SalesPrice1";
+		public static string DATABASE_COLUMN_SALES_PRICE_2 = "SalesPrice2";
+		public static string DATABASE_COLUMN_MULTIPLICATOR = "Multiplicator";
+		public static string DATABASE_COLUMN_VAT = "VAT";
+		public static string DATABASE_COLUMN_CREATED = "Created";
+		public static string DATABASE_COLUMN_MODIFIED = "Modified";
+		public static string DATABASE_COLUMN_DELETED = "Deleted";
+		
+		#endregion
+		
 		#region Form headers
 		
 		/// <summary>

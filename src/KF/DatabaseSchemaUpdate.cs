@@ -7,8 +7,6 @@ using System.Data.SQLite;
 using System.Transactions;
 using log4net;
 using KF.Model;
-using KF.Extensions;
-using KF.Controls;
 
 namespace KF
 {
@@ -592,6 +590,7 @@ namespace KF
                 {
                     value = true;
                 }
+                reader.Close();
             }
             catch (Exception ex)
             {

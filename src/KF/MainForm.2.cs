@@ -13,7 +13,6 @@ using OutlookStyleControls;
 using System.Transactions;
 
 using KF.Model;
-using KF.Backend;
 
 using KF.Report;
 

@@ -9,10 +9,8 @@ using OutlookStyleControls;
 using Infralution.Licensing;
 
 using KF.Model;
-using KF.Backend;
 using KF.Report;
 
-using Solmevio.Util;
 
 #endregion
 

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using KF.Localization;
 using Equin.ApplicationFramework;
 
 namespace KF
@@ -668,10 +667,10 @@ namespace KF
 					}
 				}
 				
-				// Each calculation is filed under its recipe's category ID. A calculation whose
-				// category is not in categoryList is not shown. Recipe and Category must be
+				// Each calculation is filed under its own category ID. A calculation whose
+				// category is not in categoryList is not shown. Category must be
 				// non-null, or this throws.
-				List<RecipeCalculation> rcList = recipeCalculationList.FindAll(p => p.Recipe.Category.ID.Equals(cat.ID));
+				List<RecipeCalculation> rcList = recipeCalculationList.FindAll(p => p.Category.ID.Equals(cat.ID));
 				
 				foreach(RecipeCalculation rc in rcList)
 				{
