@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace KF.Tests
+{
+	public class StartTests
+	{
+		[Fact]
+		public void MainFormLoadsDataAndShowsTheTrialNotice()
+		{
+			TestSupport.FreshData();
+			TestSupport.Answer(DialogResult.No);
+			TestSupport.Answer(DialogResult.OK);
+			using (MainForm form = new MainForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				Assert.Equal(2, TestSupport.Messages.Count);
+				Assert.Contains("Demoversion", TestSupport.Messages[0]);
+				Assert.Contains("noch 14 Tage", TestSupport.Messages[1]);
+				Assert.Equal(2, TestSupport.Field<ComboBox>(form, "cboRecipeCalculationVAT").Items.Count);
+			}
+		}
+	}
+}
