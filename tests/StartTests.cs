@@ -8,17 +8,13 @@ namespace KF.Tests
 		[Fact]
 		public void MainFormLoadsDataAndShowsTheTrialNotice()
 		{
-			TestSupport.FreshData();
-			TestSupport.Answer(DialogResult.No);
-			TestSupport.Answer(DialogResult.OK);
-			using (MainForm form = new MainForm())
+			using (MainForm form = TestSupport.OpenMainForm())
 			{
-				form.Show();
-				Application.DoEvents();
 				Assert.Equal(2, TestSupport.Messages.Count);
 				Assert.Contains("Demoversion", TestSupport.Messages[0]);
 				Assert.Contains("noch 14 Tage", TestSupport.Messages[1]);
 				Assert.Equal(2, TestSupport.Field<ComboBox>(form, "cboRecipeCalculationVAT").Items.Count);
+				Assert.Equal(3, TestSupport.Field<TabControl>(form, "tabControl1").TabCount);
 			}
 		}
 	}

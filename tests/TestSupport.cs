@@ -55,6 +55,21 @@ namespace KF.Tests
 		}
 
 		/// <summary>
+		/// Fresh data, then the main window shown past the demo question (answered No) and the
+		/// trial notice, as a user starts the program.
+		/// </summary>
+		public static MainForm OpenMainForm()
+		{
+			FreshData();
+			Answer(DialogResult.No);
+			Answer(DialogResult.OK);
+			MainForm form = new MainForm();
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		/// <summary>
 		/// The next modal form (dialog or message box) that the code shows is handed to the
 		/// handler once it is visible; the handler must close it.
 		/// </summary>

@@ -119,20 +119,18 @@ namespace KF {
                     buffet.ID = int.Parse(cmd.ExecuteScalar().ToString());
                 }
 
-                // A new dish gets its link row once it has its ID; a deleted one is saved with its
-                // Deleted flag and its link row is flagged too.
+                // A dish gets its link row once, when the buffet is first saved with it (it may have
+                // been saved on its own before); a deleted one is saved with its Deleted flag, and
+                // so is its link row.
                 RecipeBackend recipeBackend = new RecipeBackend();
                 foreach (Recipe recipe in buffet.Recipes) {
-                    bool isNew = !recipe.IsPersistent;
                     recipeBackend.Save(recipe, cn);
 
                     cmd = cn.CreateCommand();
-                    if (isNew) {
-                        cmd.CommandText = "INSERT INTO buffetsToRecipes (Buffet_ID, Recipe_ID, Created, Modified, Deleted) VALUES (@Buffet_ID, @Recipe_ID, @Created, @Modified, @Deleted)";
-                    } else if (recipe.IsDeleted) {
+                    if (recipe.IsDeleted) {
                         cmd.CommandText = "UPDATE buffetsToRecipes SET Modified = @Modified, Deleted = @Deleted WHERE Buffet_ID = @Buffet_ID AND Recipe_ID = @Recipe_ID";
                     } else {
-                        continue;
+                        cmd.CommandText = "INSERT INTO buffetsToRecipes (Buffet_ID, Recipe_ID, Created, Modified, Deleted) SELECT @Buffet_ID, @Recipe_ID, @Created, @Modified, @Deleted WHERE NOT EXISTS (SELECT 1 FROM buffetsToRecipes WHERE Buffet_ID = @Buffet_ID AND Recipe_ID = @Recipe_ID)";
                     }
                     cmd.Parameters.AddWithValue("@Buffet_ID", buffet.ID);
                     cmd.Parameters.AddWithValue("@Recipe_ID", recipe.ID);
