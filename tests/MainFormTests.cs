@@ -106,6 +106,45 @@ namespace KF.Tests
 		}
 
 		[Fact]
+		public void BuffetServingsRescaleItsDishesAndTheGridButtonDeletesADish()
+		{
+			using (MainForm form = OpenMainForm())
+			{
+				Field<TabControl>(form, "tabControl1").SelectedIndex = 1;
+				TreeView tree = Field<TreeView>(form, "tvBuffetCalculation");
+				Call(form, "mnuAddBuffetCategory_Click", null, EventArgs.Empty);
+				Call(form, "mnuAddBuffetCalculation_Click", null, EventArgs.Empty);
+				TreeNode buffet = tree.SelectedNode;
+				Call(form, "mnuAddBuffetRecipe_Click", null, EventArgs.Empty);
+				tree.SelectedNode = buffet;
+				Call(form, "mnuAddBuffetRecipe_Click", null, EventArgs.Empty);
+				tree.SelectedNode = buffet;
+
+				TextBox servings = Field<TextBox>(form, "txtBuffetCalculationServings");
+				servings.Text = "3";
+				servings.Modified = true;
+				Answer(DialogResult.Yes);
+				Call(form, "TxtBuffetCalculationServingsValidating", servings, new System.ComponentModel.CancelEventArgs());
+				servings.DataBindings[0].WriteValue();
+				Call(form, "TxtBuffetCalculationServingsValidated", servings, EventArgs.Empty);
+				Buffet saved = new BuffetCalculationBackend().GetAll().Single().Buffet;
+				Assert.Equal(3, saved.Servings);
+				Assert.All(saved.Recipes, r => Assert.Equal(3, r.Servings));
+
+				DataGridView grid = Field<DataGridView>(form, "ogBuffetCalculation");
+				grid.CurrentCell = grid.Rows[0].Cells[1];
+				Answer(DialogResult.OK);
+				Call(form, "BtnBuffetRecipeDeleteRecipeClick", null, EventArgs.Empty);
+				Assert.Contains("Kein Datensatz", Messages.Last());
+				grid.CurrentCell = grid.Rows[1].Cells[1];
+				Answer(DialogResult.Yes);
+				Call(form, "BtnBuffetRecipeDeleteRecipeClick", null, EventArgs.Empty);
+				Assert.Single(new BuffetCalculationBackend().GetAll().Single().Buffet.Recipes);
+				Assert.Single(buffet.Nodes);
+			}
+		}
+
+		[Fact]
 		public void IngredientListIsSortedFilteredAndAnchored()
 		{
 			FreshData();
