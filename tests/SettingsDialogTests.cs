@@ -19,6 +19,15 @@ namespace KF.Tests
 			TestSupport.Field<Button>(form, button).PerformClick();
 		}
 
+		/// <summary>
+		/// Runs the steps after the dialog timer's tick has returned, so dialogs the steps open
+		/// can be answered as well.
+		/// </summary>
+		static void OnNextDialog(Action<Form> steps)
+		{
+			TestSupport.OnNextDialog(form => form.BeginInvoke((MethodInvoker)(() => steps(form))));
+		}
+
 		static UserSettings StoredSettings()
 		{
 			return new UserSettingsBackend(Constants.CONFIGURATION_FILE).GetAllUserSettings();
@@ -30,12 +39,12 @@ namespace KF.Tests
 			TestSupport.FreshData();
 			IngredientBackend backend = new IngredientBackend();
 			foreach (string name in new[] { "Mehl", "Zucker" })
-				backend.Save(new Ingredient(name) { Unit = new UnitBackend().GetAll()[0], PurchaseUnit = 1, PurchasePricePerUnit = 2.5 });
+				backend.Save(new Ingredient(name) { Unit = new UnitBackend().GetAll()[0], PurchaseUnit = 1, PurchasePricePerUnit = 2.5, Quantity = 3 });
 			object worth = null;
-			TestSupport.OnNextDialog(form =>
+			OnNextDialog(form =>
 			{
 				DataGridView grid = TestSupport.Field<DataGridView>(form, "dgvIngredients");
-				foreach (string text in new[] { "4", "viel" })
+				foreach (string text in new[] { "viel", "4" })
 				{
 					grid.CurrentCell = grid.Rows[text == "4" ? 0 : 1].Cells["dgvColumnQuantity"];
 					grid.BeginEdit(true);
@@ -52,6 +61,117 @@ namespace KF.Tests
 			Assert.Equal(10.0, worth);
 			Assert.Contains("verändert", TestSupport.Messages[0]);
 			Assert.Equal(new[] { 4.0, 0.0 }, backend.GetAll().ConvertAll(i => i.Quantity));
+		}
+
+		[Fact]
+		public void J11SettingsAreWrittenToTheConfigFileAndANonNumberCountsAsZero()
+		{
+			TestSupport.FreshData();
+			OnNextDialog(form =>
+			{
+				Type(form, "txtVAT1", "8");
+				Type(form, "txtVAT2", "neunzehn");
+				Type(form, "txtPersonnelCosts", "25");
+				TestSupport.Field<CheckBox>(form, "chkCheckForUpdates").Checked = true;
+				Click(form, "btnOK");
+			});
+			UserSettingsController controller = new UserSettingsController();
+			controller.OpenDialog();
+			UserSettings stored = StoredSettings();
+			Assert.True(controller.IsDirty);
+			Assert.Equal(new[] { 8.0, 0.0, 25.0 }, new[] { stored.VAT1, stored.VAT2, stored.PersonnelCosts });
+			Assert.True(stored.CheckForUpdates);
+		}
+
+		static void EditCourse(Form list, string button, string description, string quote)
+		{
+			OnNextDialog(form =>
+			{
+				Type(form, "txtDescription", description);
+				Type(form, "txtQuote", quote);
+				Click(form, "btnOK");
+			});
+			Click(list, button);
+		}
+
+		static void SelectCourse(Form form, int row)
+		{
+			DataGridView grid = TestSupport.Field<DataGridView>(form, "dgvCourses");
+			grid.CurrentCell = grid.Rows[row].Cells[0];
+		}
+
+		static string StoredCourses()
+		{
+			return string.Join("; ", new CourseBackend().GetAll().ConvertAll(c => c.Description + " " + c.Quote));
+		}
+
+		[Fact]
+		public void J12CoursesAreAddedEditedDeletedAndSavedButAUsedCourseIsKept()
+		{
+			TestSupport.FreshData();
+			OnNextDialog(form =>
+			{
+				EditCourse(form, "btnAddCourse", "Vorspeise", "30");
+				EditCourse(form, "btnAddCourse", "Dessert", "viel");
+				Click(form, "btnOK");
+			});
+			new ManageCourseController().OpenDialog();
+			Assert.EndsWith("Vorspeise 0,3; Dessert 0", StoredCourses());
+
+			Course used = new CourseBackend().GetAll().Find(c => c.Description == "Vorspeise");
+			using (SQLiteConnection cn = new SQLiteConnection(Constants.DATABASE_CONNECTION_STRING))
+			{
+				cn.Open();
+				SQLiteCommand cmd = new SQLiteCommand("INSERT INTO recipes (Description, Servings, ProductionTime, Course_ID, Comment, Created, Modified, Deleted) VALUES ('Suppe', 1, 0, @ID, '', @Now, @Now, 0)", cn);
+				cmd.Parameters.AddWithValue("@ID", used.ID);
+				cmd.Parameters.AddWithValue("@Now", DateTime.Now);
+				cmd.ExecuteNonQuery();
+			}
+			int count = new CourseBackend().GetAll().Count;
+			OnNextDialog(form =>
+			{
+				SelectCourse(form, count - 1);
+				EditCourse(form, "btnEditCourse", "Nachtisch", "25");
+				SelectCourse(form, count - 2);
+				TestSupport.Answer(DialogResult.OK);
+				Click(form, "btnDeleteCourse");
+				Click(form, "btnOK");
+			});
+			new ManageCourseController().OpenDialog();
+			Assert.Contains("Vorspeise", TestSupport.Messages[0]);
+			Assert.EndsWith("Vorspeise 0,3; Nachtisch 0,25", StoredCourses());
+
+			OnNextDialog(form =>
+			{
+				SelectCourse(form, count - 1);
+				TestSupport.Answer(DialogResult.Yes);
+				Click(form, "btnDeleteCourse");
+				Click(form, "btnOK");
+			});
+			new ManageCourseController().OpenDialog();
+			Assert.EndsWith("Vorspeise 0,3", StoredCourses());
+		}
+
+		[Fact]
+		public void J14LicenceEntryIsStoredButTheKeyIsStillRefused()
+		{
+			TestSupport.FreshData();
+			TestSupport.Answer(DialogResult.Yes);
+			OnNextDialog(form =>
+			{
+				Type(form, "txtLicenseName", "Gasthaus Krone");
+				Type(form, "txtLicenseKey", "ABCD-1234");
+				Click(form, "btnOK");
+			});
+			TestSupport.Answer(DialogResult.OK);
+			using (MainForm form = new MainForm())
+			{
+				form.Show();
+				Application.DoEvents();
+			}
+			UserSettings stored = StoredSettings();
+			Assert.Equal("Gasthaus Krone ABCD-1234", stored.LicenseName + " " + stored.LicenseKey);
+			Assert.Contains("noch 14 Tage", TestSupport.Messages[1]);
 		}
 	}
 }

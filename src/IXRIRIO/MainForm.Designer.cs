@@ -1678,6 +1678,7 @@ namespace KF
 			this.ogBuffetCalculation.RowHeadersVisible = false;
 			this.ogBuffetCalculation.Size = new System.Drawing.Size(704, 134);
 			this.ogBuffetCalculation.TabIndex = 6;
+			this.ogBuffetCalculation.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.OgBuffetCalculationCellFormatting);
 			// 
 			// btnBuffetRecipeDeleteRecipe
 			// 

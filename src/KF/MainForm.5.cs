@@ -525,12 +525,12 @@ namespace KF
 
         private void TsbHomepageClick(object sender, EventArgs e)
         {
-            Process.Start("http://www.homepage.example");
+            Util.OpenUrl("http://www.homepage.example");
         }
 
         private void TsbSupportClick(object sender, EventArgs e)
         {
-        	Process.Start("http://www.homepage.example/kontakt");
+        	Util.OpenUrl("http://www.homepage.example/kontakt");
         }
         
         private void TsbSettingsClick(object sender, EventArgs e)
@@ -735,12 +735,12 @@ namespace KF
 
         private void MnuSupportClick(object sender, EventArgs e)
         {
-        	Process.Start("http://www.homepage.example/kontakt");
+        	Util.OpenUrl("http://www.homepage.example/kontakt");
         }
         
         private void MnuHomepageClick(object sender, EventArgs e)
         {
-            Process.Start("http://www.homepage.example");
+            Util.OpenUrl("http://www.homepage.example");
         }
 
         private void TsbPrintClick(object sender, EventArgs e)

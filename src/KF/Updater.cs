@@ -37,7 +37,7 @@ namespace KF {
 			if (NetworkInterface.GetIsNetworkAvailable()) {
 				if (this.isNewVersionAvailable()) {
 					if (DialogResult.Yes == MessageBox.Show(string.Format("Es ist eine neue Version ({0}) verfügbar. Möchten Sie jetzt zur Download-Seite gehen?", this.remoteVersion), Constants.APPLICATION_NAME, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
-						Process.Start(this.downloadUrl);
+						Util.OpenUrl(this.downloadUrl);
 				}
 				else {
 					if (!quiet)

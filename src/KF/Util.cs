@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -205,6 +206,18 @@ namespace KF
             {
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Hands a web address to the browser. Mono's shell execute fails on a URL with "Cannot
+        /// find the specified file" and never runs xdg-open, so on Unix xdg-open gets it directly.
+        /// </summary>
+        public static void OpenUrl(string url)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + url + "\"");
+            else
+                Process.Start(url);
         }
 
         public static T DeepCopy<T>(T source)
