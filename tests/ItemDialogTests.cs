@@ -20,15 +20,6 @@ namespace KF.Tests
 			Field<Button>(form, button).PerformClick();
 		}
 
-		/// <summary>
-		/// Runs the steps after the dialog timer's tick has returned, so dialogs the steps open
-		/// can be answered as well.
-		/// </summary>
-		static void OnNextDialog(Action<Form> steps)
-		{
-			TestSupport.OnNextDialog(form => form.BeginInvoke((MethodInvoker)(() => steps(form))));
-		}
-
 		static Ingredient Save(string name, double purchaseUnit, double price)
 		{
 			return new IngredientBackend().Save(new Ingredient(name) { Unit = new UnitBackend().GetAll()[0], PurchaseUnit = purchaseUnit, PurchasePricePerUnit = price });

@@ -112,7 +112,9 @@ namespace KF.Tests
 				FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 				if (text != null)
 					Messages.Add((string)text.GetValue(form));
-				handlers.Dequeue()(form);
+				// Run after the tick has returned, so that dialogs the handler opens are answered too.
+				Action<Form> handler = handlers.Dequeue();
+				form.BeginInvoke((MethodInvoker)(() => handler(form)));
 				break;
 			}
 			if (handlers.Count == 0)
