@@ -19,15 +19,6 @@ namespace KF.Tests
 			TestSupport.Field<Button>(form, button).PerformClick();
 		}
 
-		/// <summary>
-		/// Runs the steps after the dialog timer's tick has returned, so dialogs the steps open
-		/// can be answered as well.
-		/// </summary>
-		static void OnNextDialog(Action<Form> steps)
-		{
-			TestSupport.OnNextDialog(form => form.BeginInvoke((MethodInvoker)(() => steps(form))));
-		}
-
 		static UserSettings StoredSettings()
 		{
 			return new UserSettingsBackend(Constants.CONFIGURATION_FILE).GetAllUserSettings();
@@ -41,7 +32,7 @@ namespace KF.Tests
 			foreach (string name in new[] { "Mehl", "Zucker" })
 				backend.Save(new Ingredient(name) { Unit = new UnitBackend().GetAll()[0], PurchaseUnit = 1, PurchasePricePerUnit = 2.5, Quantity = 3 });
 			object worth = null;
-			OnNextDialog(form =>
+			TestSupport.OnNextDialog(form =>
 			{
 				DataGridView grid = TestSupport.Field<DataGridView>(form, "dgvIngredients");
 				foreach (string text in new[] { "viel", "4" })
@@ -67,7 +58,7 @@ namespace KF.Tests
 		public void J11SettingsAreWrittenToTheConfigFileAndANonNumberCountsAsZero()
 		{
 			TestSupport.FreshData();
-			OnNextDialog(form =>
+			TestSupport.OnNextDialog(form =>
 			{
 				Type(form, "txtVAT1", "8");
 				Type(form, "txtVAT2", "neunzehn");
@@ -85,7 +76,7 @@ namespace KF.Tests
 
 		static void EditCourse(Form list, string button, string description, string quote)
 		{
-			OnNextDialog(form =>
+			TestSupport.OnNextDialog(form =>
 			{
 				Type(form, "txtDescription", description);
 				Type(form, "txtQuote", quote);
@@ -109,7 +100,7 @@ namespace KF.Tests
 		public void J12CoursesAreAddedEditedDeletedAndSavedButAUsedCourseIsKept()
 		{
 			TestSupport.FreshData();
-			OnNextDialog(form =>
+			TestSupport.OnNextDialog(form =>
 			{
 				EditCourse(form, "btnAddCourse", "Vorspeise", "30");
 				EditCourse(form, "btnAddCourse", "Dessert", "viel");
@@ -128,7 +119,7 @@ namespace KF.Tests
 				cmd.ExecuteNonQuery();
 			}
 			int count = new CourseBackend().GetAll().Count;
-			OnNextDialog(form =>
+			TestSupport.OnNextDialog(form =>
 			{
 				SelectCourse(form, count - 1);
 				EditCourse(form, "btnEditCourse", "Nachtisch", "25");
@@ -141,7 +132,7 @@ namespace KF.Tests
 			Assert.Contains("Vorspeise", TestSupport.Messages[0]);
 			Assert.EndsWith("Vorspeise 0,3; Nachtisch 0,25", StoredCourses());
 
-			OnNextDialog(form =>
+			TestSupport.OnNextDialog(form =>
 			{
 				SelectCourse(form, count - 1);
 				TestSupport.Answer(DialogResult.Yes);
@@ -157,7 +148,7 @@ namespace KF.Tests
 		{
 			TestSupport.FreshData();
 			TestSupport.Answer(DialogResult.Yes);
-			OnNextDialog(form =>
+			TestSupport.OnNextDialog(form =>
 			{
 				Type(form, "txtLicenseName", "Gasthaus Krone");
 				Type(form, "txtLicenseKey", "ABCD-1234");
