@@ -1,4 +1,6 @@
+using System;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace KF.Tests
@@ -15,6 +17,23 @@ namespace KF.Tests
 				Assert.Contains("noch 14 Tage", TestSupport.Messages[1]);
 				Assert.Equal(2, TestSupport.Field<ComboBox>(form, "cboRecipeCalculationVAT").Items.Count);
 				Assert.Equal(3, TestSupport.Field<TabControl>(form, "tabControl1").TabCount);
+			}
+		}
+
+		[Fact]
+		public void TrialEndsAfterFourteenDays()
+		{
+			string key = @"Software\Evaluation\" + Constants.APPLICATION_NAME + " " + Constants.APPLICATION_VERSION;
+			using (RegistryKey evaluation = Registry.CurrentUser.CreateSubKey(key))
+				evaluation.SetValue("FirstUse", DateTime.Today.AddDays(-15).ToString("yyyy-MM-dd"));
+			try
+			{
+				using (MainForm form = TestSupport.OpenMainForm())
+					Assert.Contains("Ihre Demoversion ist abgelaufen", TestSupport.Messages[1]);
+			}
+			finally
+			{
+				Registry.CurrentUser.DeleteSubKeyTree(key);
 			}
 		}
 	}
