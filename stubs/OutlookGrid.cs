@@ -120,18 +120,6 @@ namespace OutlookStyleControls
 			}
 		}
 
-		protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
-		{
-			OutlookGridRow row = e.RowIndex >= 0 ? Rows[e.RowIndex] as OutlookGridRow : null;
-			if (row != null && row.IsGroupRow)
-			{
-				e.Value = string.Empty;
-				e.FormattingApplied = true;
-				return;
-			}
-			base.OnCellFormatting(e);
-		}
-
 		protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
 		{
 			base.OnRowPostPaint(e);
