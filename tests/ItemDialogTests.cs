@@ -10,16 +10,6 @@ namespace KF.Tests
 	/// <summary>The item dialogs of dishes and composite ingredients, and the dish picker of buffets.</summary>
 	public class ItemDialogTests
 	{
-		static void Type(Form form, string field, string text)
-		{
-			Field<Control>(form, field).Text = text;
-		}
-
-		static void Click(Form form, string button)
-		{
-			Field<Button>(form, button).PerformClick();
-		}
-
 		static Ingredient Save(string name, double purchaseUnit, double price)
 		{
 			return new IngredientBackend().Save(new Ingredient(name) { Unit = new UnitBackend().GetAll()[0], PurchaseUnit = purchaseUnit, PurchasePricePerUnit = price });

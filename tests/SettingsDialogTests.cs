@@ -9,16 +9,6 @@ namespace KF.Tests
 {
 	public class SettingsDialogTests
 	{
-		static void Type(Form form, string field, string text)
-		{
-			TestSupport.Field<TextBox>(form, field).Text = text;
-		}
-
-		static void Click(Form form, string button)
-		{
-			TestSupport.Field<Button>(form, button).PerformClick();
-		}
-
 		static UserSettings StoredSettings()
 		{
 			return new UserSettingsBackend(Constants.CONFIGURATION_FILE).GetAllUserSettings();
@@ -45,8 +35,8 @@ namespace KF.Tests
 				}
 				worth = ((DataRowView)grid.Rows[0].DataBoundItem)["Worth"];
 				TestSupport.Answer(DialogResult.Yes);
-				Click(form, "btnSave");
-				Click(form, "btnCancel");
+				TestSupport.Click(form, "btnSave");
+				TestSupport.Click(form, "btnCancel");
 			});
 			new InventoryController().OpenDialog();
 			Assert.Equal(10.0, worth);
@@ -60,11 +50,11 @@ namespace KF.Tests
 			TestSupport.FreshData();
 			TestSupport.OnNextDialog(form =>
 			{
-				Type(form, "txtVAT1", "8");
-				Type(form, "txtVAT2", "neunzehn");
-				Type(form, "txtPersonnelCosts", "25");
+				TestSupport.Type(form, "txtVAT1", "8");
+				TestSupport.Type(form, "txtVAT2", "neunzehn");
+				TestSupport.Type(form, "txtPersonnelCosts", "25");
 				TestSupport.Field<CheckBox>(form, "chkCheckForUpdates").Checked = true;
-				Click(form, "btnOK");
+				TestSupport.Click(form, "btnOK");
 			});
 			UserSettingsController controller = new UserSettingsController();
 			controller.OpenDialog();
@@ -78,11 +68,11 @@ namespace KF.Tests
 		{
 			TestSupport.OnNextDialog(form =>
 			{
-				Type(form, "txtDescription", description);
-				Type(form, "txtQuote", quote);
-				Click(form, "btnOK");
+				TestSupport.Type(form, "txtDescription", description);
+				TestSupport.Type(form, "txtQuote", quote);
+				TestSupport.Click(form, "btnOK");
 			});
-			Click(list, button);
+			TestSupport.Click(list, button);
 		}
 
 		static void SelectCourse(Form form, int row)
@@ -104,7 +94,7 @@ namespace KF.Tests
 			{
 				EditCourse(form, "btnAddCourse", "Vorspeise", "30");
 				EditCourse(form, "btnAddCourse", "Dessert", "viel");
-				Click(form, "btnOK");
+				TestSupport.Click(form, "btnOK");
 			});
 			new ManageCourseController().OpenDialog();
 			Assert.EndsWith("Vorspeise 0,3; Dessert 0", StoredCourses());
@@ -125,8 +115,8 @@ namespace KF.Tests
 				EditCourse(form, "btnEditCourse", "Nachtisch", "25");
 				SelectCourse(form, count - 2);
 				TestSupport.Answer(DialogResult.OK);
-				Click(form, "btnDeleteCourse");
-				Click(form, "btnOK");
+				TestSupport.Click(form, "btnDeleteCourse");
+				TestSupport.Click(form, "btnOK");
 			});
 			new ManageCourseController().OpenDialog();
 			Assert.Contains("Vorspeise", TestSupport.Messages[0]);
@@ -136,8 +126,8 @@ namespace KF.Tests
 			{
 				SelectCourse(form, count - 1);
 				TestSupport.Answer(DialogResult.Yes);
-				Click(form, "btnDeleteCourse");
-				Click(form, "btnOK");
+				TestSupport.Click(form, "btnDeleteCourse");
+				TestSupport.Click(form, "btnOK");
 			});
 			new ManageCourseController().OpenDialog();
 			Assert.EndsWith("Vorspeise 0,3", StoredCourses());
@@ -150,9 +140,9 @@ namespace KF.Tests
 			TestSupport.Answer(DialogResult.Yes);
 			TestSupport.OnNextDialog(form =>
 			{
-				Type(form, "txtLicenseName", "Gasthaus Krone");
-				Type(form, "txtLicenseKey", "ABCD-1234");
-				Click(form, "btnOK");
+				TestSupport.Type(form, "txtLicenseName", "Gasthaus Krone");
+				TestSupport.Type(form, "txtLicenseKey", "ABCD-1234");
+				TestSupport.Click(form, "btnOK");
 			});
 			TestSupport.Answer(DialogResult.OK);
 			using (MainForm form = new MainForm())

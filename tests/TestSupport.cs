@@ -102,6 +102,18 @@ namespace KF.Tests
 			return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
 		}
 
+		/// <summary>Types text into a control of a dialog.</summary>
+		public static void Type(Form form, string field, string text)
+		{
+			Field<Control>(form, field).Text = text;
+		}
+
+		/// <summary>Clicks a button of a dialog.</summary>
+		public static void Click(Form form, string button)
+		{
+			Field<Button>(form, button).PerformClick();
+		}
+
 		private static void Poll()
 		{
 			foreach (Form form in Application.OpenForms)
