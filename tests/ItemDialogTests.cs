@@ -15,6 +15,17 @@ namespace KF.Tests
 			return new IngredientBackend().Save(new Ingredient(name) { Unit = new UnitBackend().GetAll()[0], PurchaseUnit = purchaseUnit, PurchasePricePerUnit = price });
 		}
 
+		/// <summary>Clicks a dialog's OK button and tells whether the dialog stayed open.</summary>
+		static bool OkKeepsOpen(Form dialog)
+		{
+			bool closing = false;
+			FormClosingEventHandler handler = (sender, e) => closing = true;
+			dialog.FormClosing += handler;
+			Click(dialog, "btnOK");
+			dialog.FormClosing -= handler;
+			return !closing;
+		}
+
 		[Fact]
 		public void J5DishItemIsAddedWithAnIngredientCreatedInTheItemDialog()
 		{
@@ -55,18 +66,20 @@ namespace KF.Tests
 			FreshData();
 			RecipeItem item = new RecipeItem(new Recipe("Kuchen"));
 			item.HasChanged = false;
+			bool[] open = new bool[2];
 			OnNextDialog(f =>
 			{
 				Answer(DialogResult.OK);
-				Click(f, "btnOK");
+				open[0] = OkKeepsOpen(f);
 				Type(f, "cboIngredient", "Zimt");
 				Answer(DialogResult.No);
-				Click(f, "btnOK");
+				open[1] = OkKeepsOpen(f);
 				Click(f, "btnCancel");
 			});
 			RecipeItemController controller = new RecipeItemController();
 
 			Assert.Null(controller.OpenDialog(item));
+			Assert.Equal(new[] { true, true }, open);
 			Assert.Contains("Zutat auswählen", Messages[0]);
 			Assert.Contains("\"Zimt\"", Messages[1]);
 			Assert.False(item.HasChanged || controller.HasNewIngredients());
@@ -95,21 +108,43 @@ namespace KF.Tests
 		}
 
 		[Fact]
+		public void ComponentPriceChangeIsWrittenIntoTheCompositeRow()
+		{
+			FreshData();
+			Ingredient butter = Save("Butter", 1, 2);
+			Ingredient dough = new Ingredient("Mürbeteig") { Unit = butter.Unit, PurchaseUnit = 1 };
+			dough.Add(new IngredientItem { Ingredient = butter, PurchasePrice = 2, Quantity = 1 });
+			dough = new IngredientBackend().Save(dough);
+			butter.PurchasePricePerUnit = 3;
+			new IngredientBackend().Save(butter, new System.Collections.Generic.List<Ingredient>());
+
+			using (System.Data.SQLite.SQLiteConnection cn = new System.Data.SQLite.SQLiteConnection(Constants.DATABASE_CONNECTION_STRING))
+			{
+				cn.Open();
+				System.Data.SQLite.SQLiteCommand cmd = new System.Data.SQLite.SQLiteCommand("SELECT PurchasePricePerUnit FROM ingredients WHERE ID = @ID", cn);
+				cmd.Parameters.AddWithValue("@ID", dough.ID);
+				Assert.Equal(3.0, Convert.ToDouble(cmd.ExecuteScalar()));
+			}
+		}
+
+		[Fact]
 		public void CancelledOrEmptyIngredientItemDialogChangesNothing()
 		{
 			FreshData();
 			IngredientItem item = new IngredientItem { Ingredient = Save("Mehl", 1, 1), Quantity = 1 };
 			item.HasChanged = false;
+			bool open = false;
 			OnNextDialog(f =>
 			{
 				Field<ComboBox>(f, "cboIngredient").SelectedIndex = -1;
 				Answer(DialogResult.OK);
-				Click(f, "btnOK");
+				open = OkKeepsOpen(f);
 				Type(f, "txtQuantity", "3");
 				Click(f, "btnCancel");
 			});
 
 			Assert.Null(new IngredientItemController(new Ingredient("Teig")).OpenDialog(item));
+			Assert.True(open);
 			Assert.Contains("Zutat auswählen", Messages.Last());
 			Assert.False(item.HasChanged);
 		}

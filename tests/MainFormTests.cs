@@ -53,12 +53,68 @@ namespace KF.Tests
 				Call(form, "mnuCopyRecipe_Click", null, EventArgs.Empty);
 				tree.SelectedNode = group;
 				Call(form, "mnuPasteRecipe_Click", null, EventArgs.Empty);
-				Assert.Equal(new[] { "Gulasch", "Gulasch" }, new RecipeCalculationBackend().GetAll().Select(c => c.Recipe.Description));
+				tree.SelectedNode = group;
+				Call(form, "mnuPasteRecipe_Click", null, EventArgs.Empty);
+				Assert.Equal(new[] { "Gulasch", "Gulasch", "Gulasch" }, new RecipeCalculationBackend().GetAll().Select(c => c.Recipe.Description));
 
 				Answer(DialogResult.Yes);
 				Call(form, "DeleteRecipeCalculation");
-				Assert.Single(new RecipeCalculationBackend().GetAll());
-				Assert.Single(group.Nodes);
+				Assert.Equal(2, new RecipeCalculationBackend().GetAll().Count);
+				Assert.Equal(2, group.Nodes.Count);
+			}
+		}
+
+		/// <summary>Fires the events that leaving a field fires, which the field's bindings listen to.</summary>
+		private static void Leave(Control field)
+		{
+			Call(field, "OnValidating", new System.ComponentModel.CancelEventArgs());
+			Call(field, "OnValidated", EventArgs.Empty);
+		}
+
+		[Fact]
+		public void DishFieldWritesOnlyIntoTheDishShownAndADeletedDishLeavesThePanel()
+		{
+			using (MainForm form = OpenMainForm())
+			{
+				TreeView tree = Field<TreeView>(form, "tvRecipeCalculation");
+				Call(form, "mnuAddRecipeCategory_Click", null, EventArgs.Empty);
+				Call(form, "mnuAddRecipeCalculation_Click", null, EventArgs.Empty);
+				TreeNode first = tree.SelectedNode;
+				Call(form, "mnuAddRecipeCalculation_Click", null, EventArgs.Empty);
+				TextBox description = Field<TextBox>(form, "txtRecipeCalculationDescription");
+				description.Text = "Gulasch";
+				Leave(description);
+				tree.SelectedNode = first;
+				Assert.Equal("Neu", description.Text);
+
+				Answer(DialogResult.Yes);
+				Call(form, "DeleteRecipeCalculation");
+				tree.SelectedNode = tree.Nodes[0].LastNode;
+				Answer(DialogResult.Yes);
+				Call(form, "DeleteRecipeCalculation");
+				Assert.False(Field<Panel>(form, "pnlRecipeCalculationPanel1").Visible);
+				Assert.Empty(new RecipeCalculationBackend().GetAll());
+			}
+		}
+
+		[Fact]
+		public void EditedDishItemFollowsTheDishServings()
+		{
+			using (MainForm form = OpenMainForm())
+			{
+				new IngredientBackend().Save(new Ingredient("Mehl") { Unit = new UnitBackend().GetAll()[0], PurchaseUnit = 1, PurchasePricePerUnit = 2 });
+				Call(form, "mnuAddRecipeCategory_Click", null, EventArgs.Empty);
+				Call(form, "mnuAddRecipeCalculation_Click", null, EventArgs.Empty);
+				OnNextDialog(f => { Field<ComboBox>(f, "cboIngredient").SelectedIndex = 0; Type(f, "txtQuantity", "1"); Click(f, "btnOK"); });
+				Call(form, "BtnRecipeCalculationAddRecipeItemClick", null, EventArgs.Empty);
+				OnNextDialog(f => { Type(f, "txtQuantity", "2"); Click(f, "btnOK"); });
+				Call(form, "BtnRecipeCalculationEditRecipeItemClick", null, EventArgs.Empty);
+				TextBox servings = Field<TextBox>(form, "txtRecipeCalculationServings");
+				servings.Text = "3";
+				servings.DataBindings[0].WriteValue();
+				Call(form, "TxtRecipeCalculationServingsValidated", servings, EventArgs.Empty);
+
+				Assert.Equal(12.0, form.RecipeCalculation.Recipe.PurchasePrice);
 			}
 		}
 
@@ -102,6 +158,40 @@ namespace KF.Tests
 				DataGridView grid = Field<DataGridView>(form, "ogBuffetCalculation");
 				Assert.Equal(3, grid.Rows.Count);
 				Assert.Equal("Gruppe: ohne Zuordnung (2 Datensätze)", ((OutlookStyleControls.OutlookGridRow)grid.Rows[0]).Group.Text);
+
+				Call(form, "mnuCopyBuffetCalculation_Click", null, EventArgs.Empty);
+				tree.SelectedNode = tree.Nodes[0];
+				Call(form, "mnuPasteBuffetCalculation_Click", null, EventArgs.Empty);
+				tree.SelectedNode = tree.Nodes[0];
+				Call(form, "mnuPasteBuffetCalculation_Click", null, EventArgs.Empty);
+				Assert.Equal(3, new BuffetCalculationBackend().GetAll().Count);
+			}
+		}
+
+		[Fact]
+		public void BuffetStaysShownWhenItsTimeBoxIsLeftAndADeletedDishLeavesItsGrid()
+		{
+			using (MainForm form = OpenMainForm())
+			{
+				Field<TabControl>(form, "tabControl1").SelectedIndex = 1;
+				TreeView tree = Field<TreeView>(form, "tvBuffetCalculation");
+				Call(form, "mnuAddBuffetCategory_Click", null, EventArgs.Empty);
+				Call(form, "mnuAddBuffetCalculation_Click", null, EventArgs.Empty);
+				TreeNode buffet = tree.SelectedNode;
+				Call(form, "mnuAddBuffetRecipe_Click", null, EventArgs.Empty);
+				tree.SelectedNode = buffet;
+				Call(form, "mnuAddBuffetRecipe_Click", null, EventArgs.Empty);
+				tree.SelectedNode = buffet;
+				DataGridView grid = Field<DataGridView>(form, "ogBuffetCalculation");
+				Leave(Field<TextBox>(form, "txtBuffetCalculationPrice1ProductionTime"));
+				Assert.True(grid.Visible);
+
+				tree.SelectedNode = buffet.LastNode;
+				Answer(DialogResult.Yes);
+				Call(form, "DeleteBuffetRecipe");
+				Assert.False(Field<Panel>(form, "pnlBuffetCalculationPanel1").Visible);
+				tree.SelectedNode = buffet;
+				Assert.Equal(2, grid.Rows.Count);
 			}
 		}
 
@@ -165,6 +255,28 @@ namespace KF.Tests
 
 				Field<TextBox>(form, "txtSearchIngredients").Text = "BI";
 				Assert.Equal(new[] { "Birne" }, shown());
+			}
+		}
+
+		[Fact]
+		public void InventoryCountsReachTheMainWindow()
+		{
+			FreshData();
+			new IngredientBackend().Save(new Ingredient("Mehl") { Unit = new UnitBackend().GetAll()[0], PurchaseUnit = 1, Quantity = 3 });
+			Answer(DialogResult.No);
+			Answer(DialogResult.OK);
+			using (MainForm form = new MainForm())
+			{
+				form.Show();
+				OnNextDialog(f =>
+				{
+					((View.InventoryForm)f).DsIngredients.Tables[0].Rows[0]["Quantity"] = 4.0;
+					Answer(DialogResult.Yes);
+					Click(f, "btnSave");
+					Click(f, "btnCancel");
+				});
+				Call(form, "ShowInventory");
+				Assert.Equal(4.0, form.IngredientList.Single().Quantity);
 			}
 		}
 

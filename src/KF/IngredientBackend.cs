@@ -309,9 +309,11 @@ namespace KF
       // Passes a change up the tree. The ingredient is saved, then every ingredient that uses it
       // as an item is saved in turn. Example: saving flour also saves a dough that lists flour,
       // and then a pizza that lists that dough. The list gathers every ingredient visited, in save
-      // order. Null input returns the list unchanged.
+      // order. Null input returns the list unchanged. Each one is written, since a user loaded by
+      // GetChildren is unchanged in memory while its price has changed.
       if (ingredient != null && nestedIngredientList != null)
       {
+        ingredient.HasChanged = true;
         ingredient = Save(ingredient);
         nestedIngredientList.Add(ingredient);
         // GetChildren returns the ingredients that hold this one as an item, not its own items.

@@ -510,7 +510,8 @@ namespace KF
                 {
                     // Items may be RecipeCalculation (copied in the dish tree) or Recipe (copied
                     // from a buffet). Each branch below converts to the form its tree needs.
-                    object recipe = item;
+                    // Each paste stores a new copy, so the same content can be pasted again.
+                    object recipe = (item is Recipe) ? (object)((Recipe)item).GetCopy() : ((RecipeCalculation)item).GetCopy();
 
                     RecipeCalculationBackend recipeCalculationBackend;
                     CategoryBackend categoryBackend;
@@ -648,7 +649,7 @@ namespace KF
                     TreeNode selectedNode = tvBuffetCalculation.SelectedNode;
                     category = (Category)selectedNode.Tag;
 
-                    foreach (BuffetCalculation buffetCalculation in BuffetCalculationClipboard)
+                    foreach (BuffetCalculation buffetCalculation in BuffetCalculationClipboard.ConvertAll(b => b.GetCopy()))
                     {
                         buffetCalculation.Category = category;
                         // Save's result becomes the current buffet, and its dish list is used for
@@ -759,8 +760,9 @@ namespace KF
                     recipeCalculationBackend.Delete(ref recipeCalculation);
 
                     // The node is removed only after Delete returns. If Delete throws, the tree
-                    // still shows the dish.
+                    // still shows the dish. Removing it selects and shows the next node, if any.
                     selectedTreeNode.Remove();
+                    if (this.tvRecipeCalculation.SelectedNode == null) this.pnlRecipeCalculationPanel1.Hide();
                 }
             }
         }
@@ -848,6 +850,7 @@ namespace KF
                     buffetCalculationBackend.Delete(ref buffetCalculation);
 
                     selectedTreeNode.Remove();
+                    if (this.tvBuffetCalculation.SelectedNode == null) this.pnlBuffetCalculationPanel1.Hide();
                 }
             }
         }
@@ -926,6 +929,8 @@ namespace KF
 
                 if (dialogResult == DialogResult.Yes)
                 {
+                    // The dish leaves the buffet of its parent node, so that node shows the saved buffet.
+                    BuffetCalculation = (BuffetCalculation)selectedTreeNode.Parent.Tag;
                     BuffetCalculation.Buffet.Delete(BuffetRecipe);
 
                     // The grid is unbound before saving, so it no longer shows items of the
@@ -937,6 +942,7 @@ namespace KF
                     // The node is removed last, after the data change and the save have gone
                     // through.
                     selectedTreeNode.Remove();
+                    if (this.tvBuffetCalculation.SelectedNode == null) this.pnlBuffetCalculationPanel1.Hide();
                 }
             }
         }

@@ -465,7 +465,8 @@ namespace KF
 			if(dgvRecipeCalculationRecipeItems.CurrentRow != null)
 			{
 				// The dialog edits a deep copy, so cancelling leaves the bound row untouched; only
-				// a changed copy is handed back to the recipe through Add.
+				// a changed copy is handed back to the recipe through Add, as an item of the live
+				// recipe, since the deep copy also copied the recipe it belongs to.
 				RecipeItem recipeItem = Util.DeepCopy<RecipeItem>((RecipeItem)dgvRecipeCalculationRecipeItems.CurrentRow.DataBoundItem);
 				if(recipeItem != null)
 				{
@@ -477,6 +478,9 @@ namespace KF
 					// existing item with the same identity rather than append a second one.
 					if(recipeItem != null && recipeItem.HasChanged)
 					{
+						int id = recipeItem.ID;
+						recipeItem = recipeItem.GetCopy(RecipeCalculation.Recipe);
+						recipeItem.ID = id;
 						RecipeCalculation.Recipe.Add(recipeItem);
 						SaveRecipeCalculation();
 					}
@@ -567,6 +571,9 @@ namespace KF
 					
 					if(recipeItem != null && recipeItem.HasChanged)
 					{
+						int id = recipeItem.ID;
+						recipeItem = recipeItem.GetCopy(BuffetRecipe);
+						recipeItem.ID = id;
 						BuffetRecipe.Add(recipeItem);
 						SaveBuffetRecipe();
 					}
@@ -643,6 +650,9 @@ namespace KF
 		{
 			InventoryController controller = new InventoryController();
 			controller.OpenDialog();
+			
+			// The counts may have changed, so the data is reloaded as after changed settings.
+			this.SetDirtyAndReload();
 		}
 
 		void TxtBuffetCalculationServingsValidated(object sender, EventArgs e)

@@ -256,6 +256,30 @@ namespace KF
 		public MainForm()
 		{
 			this.InitializeComponent();
+			this.StopClearedBindings(this);
+		}
+
+		/// <summary>
+		/// The Bind methods rebind with DataBindings.Clear(). Mono leaves each removed binding
+		/// hooked to its control, so leaving the field would still write into the object shown
+		/// before; a binding being cleared is therefore set never to write again.
+		/// </summary>
+		private void StopClearedBindings(Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				control.DataBindings.CollectionChanging += delegate(object sender, CollectionChangeEventArgs e)
+				{
+					if (e.Action == CollectionChangeAction.Refresh)
+					{
+						foreach (Binding binding in (BindingsCollection)sender)
+						{
+							binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+						}
+					}
+				};
+				this.StopClearedBindings(control);
+			}
 		}
 
 		public bool IsFormLoading

@@ -120,9 +120,11 @@ namespace KF.View
 			if (Ingredient == null)
 			{
 				MessageBox.Show(this, "Bitte eine Zutat auswählen!", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				this.DialogResult = DialogResult.None;
 				return;
 			}
+			// Set here, after the checks: Mono closes a modal form as soon as a button that
+			// carries DialogResult.OK is clicked.
+			this.DialogResult = DialogResult.OK;
 			ingredientItemController.CloseDialog();
 		}
 	}

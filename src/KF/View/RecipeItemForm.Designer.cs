@@ -53,7 +53,6 @@ namespace KF.View
 			// 
 			// btnOK
 			// 
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOK.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
 			this.btnOK.Location = new System.Drawing.Point(182, 146);
 			this.btnOK.Name = "btnOK";

@@ -172,15 +172,16 @@ namespace KF.View
 			// The dialog stays open until an ingredient is chosen.
 			if (!CheckIngredient())
 			{
-				this.DialogResult = DialogResult.None;
 				return;
 			}
 			if (ingredient == null)
 			{
 				MessageBox.Show(this, "Bitte eine Zutat auswählen!", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				this.DialogResult = DialogResult.None;
 				return;
 			}
+			// Set here, after the checks: Mono closes a modal form as soon as a button that
+			// carries DialogResult.OK is clicked.
+			this.DialogResult = DialogResult.OK;
 			recipeItemController.CloseDialog();
 		}
 	}
