@@ -136,24 +136,30 @@ namespace KF.Tests
 			}
 		}
 
+		/// <summary>On the buffet tab, a new group with a buffet of two new dishes; the buffet is shown.</summary>
+		private static TreeNode AddBuffetWithTwoDishes(MainForm form)
+		{
+			Field<TabControl>(form, "tabControl1").SelectedIndex = 1;
+			TreeView tree = Field<TreeView>(form, "tvBuffetCalculation");
+			Call(form, "mnuAddBuffetCategory_Click", null, EventArgs.Empty);
+			Call(form, "mnuAddBuffetCalculation_Click", null, EventArgs.Empty);
+			TreeNode buffet = tree.SelectedNode;
+			for (int i = 0; i < 2; i++)
+			{
+				Call(form, "mnuAddBuffetRecipe_Click", null, EventArgs.Empty);
+				tree.SelectedNode = buffet;
+			}
+			return buffet;
+		}
+
 		[Fact]
 		public void BuffetShowsItsDishesGroupedByCourse()
 		{
 			using (MainForm form = OpenMainForm())
 			{
-				Field<TabControl>(form, "tabControl1").SelectedIndex = 1;
-				TreeView tree = Field<TreeView>(form, "tvBuffetCalculation");
-				Call(form, "mnuAddBuffetCategory_Click", null, EventArgs.Empty);
-				Rename(form, tree, "TvBuffetCalculationAfterLabelEdit", "Feiern");
-				Call(form, "mnuAddBuffetCalculation_Click", null, EventArgs.Empty);
-				TreeNode buffet = tree.SelectedNode;
-				Call(form, "mnuAddBuffetRecipe_Click", null, EventArgs.Empty);
-				tree.SelectedNode = buffet;
-				Call(form, "mnuAddBuffetRecipe_Click", null, EventArgs.Empty);
-				tree.SelectedNode = buffet;
+				TreeView tree = AddBuffetWithTwoDishes(form).TreeView;
 
 				BuffetCalculation calculation = new BuffetCalculationBackend().GetAll().Single();
-				Assert.Equal("Feiern", new CategoryBackend().GetAll(2).Single().Description);
 				Assert.Equal(2, calculation.Buffet.Recipes.Count);
 				DataGridView grid = Field<DataGridView>(form, "ogBuffetCalculation");
 				Assert.Equal(3, grid.Rows.Count);
@@ -165,6 +171,10 @@ namespace KF.Tests
 				tree.SelectedNode = tree.Nodes[0];
 				Call(form, "mnuPasteBuffetCalculation_Click", null, EventArgs.Empty);
 				Assert.Equal(3, new BuffetCalculationBackend().GetAll().Count);
+
+				tree.SelectedNode = tree.Nodes[0];
+				Rename(form, tree, "TvBuffetCalculationAfterLabelEdit", "Feiern");
+				Assert.Equal("Feiern", new CategoryBackend().GetAll(2).Single().Description);
 			}
 		}
 
@@ -173,15 +183,8 @@ namespace KF.Tests
 		{
 			using (MainForm form = OpenMainForm())
 			{
-				Field<TabControl>(form, "tabControl1").SelectedIndex = 1;
-				TreeView tree = Field<TreeView>(form, "tvBuffetCalculation");
-				Call(form, "mnuAddBuffetCategory_Click", null, EventArgs.Empty);
-				Call(form, "mnuAddBuffetCalculation_Click", null, EventArgs.Empty);
-				TreeNode buffet = tree.SelectedNode;
-				Call(form, "mnuAddBuffetRecipe_Click", null, EventArgs.Empty);
-				tree.SelectedNode = buffet;
-				Call(form, "mnuAddBuffetRecipe_Click", null, EventArgs.Empty);
-				tree.SelectedNode = buffet;
+				TreeNode buffet = AddBuffetWithTwoDishes(form);
+				TreeView tree = buffet.TreeView;
 				DataGridView grid = Field<DataGridView>(form, "ogBuffetCalculation");
 				Leave(Field<TextBox>(form, "txtBuffetCalculationPrice1ProductionTime"));
 				Assert.True(grid.Visible);
@@ -200,15 +203,7 @@ namespace KF.Tests
 		{
 			using (MainForm form = OpenMainForm())
 			{
-				Field<TabControl>(form, "tabControl1").SelectedIndex = 1;
-				TreeView tree = Field<TreeView>(form, "tvBuffetCalculation");
-				Call(form, "mnuAddBuffetCategory_Click", null, EventArgs.Empty);
-				Call(form, "mnuAddBuffetCalculation_Click", null, EventArgs.Empty);
-				TreeNode buffet = tree.SelectedNode;
-				Call(form, "mnuAddBuffetRecipe_Click", null, EventArgs.Empty);
-				tree.SelectedNode = buffet;
-				Call(form, "mnuAddBuffetRecipe_Click", null, EventArgs.Empty);
-				tree.SelectedNode = buffet;
+				TreeNode buffet = AddBuffetWithTwoDishes(form);
 
 				TextBox servings = Field<TextBox>(form, "txtBuffetCalculationServings");
 				servings.Text = "3";
