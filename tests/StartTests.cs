@@ -36,5 +36,23 @@ namespace KF.Tests
 				Registry.CurrentUser.DeleteSubKeyTree(key);
 			}
 		}
+
+		[Fact]
+		public void FailedUpgradeStepIsUndoneAndRetriedAndACourseWithoutNameGetsItsUid()
+		{
+			TestSupport.FreshData();
+			TestSupport.Sql("ALTER TABLE courses DROP COLUMN UID; UPDATE options SET Value = '300' WHERE Key = 'db_version';" +
+				"INSERT INTO courses (Quote, Weight, Created, Modified, Deleted) VALUES (30, 5, datetime('now'), datetime('now'), 0);" +
+				"CREATE TABLE tmp_recipes (ID INTEGER)");
+			new DatabaseSchemaUpdate().Execute();
+			Assert.Equal("300", TestSupport.Sql("SELECT Value FROM options WHERE Key = 'db_version'"));
+			Assert.Equal(5L, TestSupport.Sql("SELECT Weight FROM courses"));
+			Assert.Equal(1L, TestSupport.Sql("SELECT COUNT(*) FROM units WHERE Description = 'Dose'"));
+
+			TestSupport.Sql("DROP TABLE tmp_recipes");
+			new DatabaseSchemaUpdate().Execute();
+			Assert.Equal("414", TestSupport.Sql("SELECT Value FROM options WHERE Key = 'db_version'"));
+			Assert.Equal(1L, TestSupport.Sql("SELECT Weight FROM courses WHERE UID IS NOT NULL"));
+		}
 	}
 }

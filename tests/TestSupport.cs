@@ -54,6 +54,16 @@ namespace KF.Tests
 			handlers.Clear();
 		}
 
+		/// <summary>Runs SQL on the database of the data folder and returns its first value.</summary>
+		public static object Sql(string sql)
+		{
+			using (SQLiteConnection cn = new SQLiteConnection(Constants.DATABASE_CONNECTION_STRING))
+			{
+				cn.Open();
+				return new SQLiteCommand(sql, cn).ExecuteScalar();
+			}
+		}
+
 		/// <summary>
 		/// Fresh data, then the main window shown past the demo question (answered No) and the
 		/// trial notice, as a user starts the program.

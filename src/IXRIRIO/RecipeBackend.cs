@@ -322,8 +322,7 @@ namespace KF {
 
         public Recipe Save(Recipe recipe) {
             // The whole recipe and its items are written in one transaction. Exceptions inside
-            // DoSave are caught and logged there, so Complete is still reached after a partial
-            // write.
+            // DoSave are logged there and passed on, so a partial write is rolled back.
             using (TransactionScope t = new TransactionScope()) {
                 using (SQLiteConnection cn = new SQLiteConnection(Constants.DATABASE_CONNECTION_STRING)) {
                     if (cn.State == ConnectionState.Closed) {
@@ -404,6 +403,7 @@ namespace KF {
                 // their Deleted column is updated.
                 foreach (RecipeItem recipeItem in recipe.RecipeItems) {
                     if (recipeItem.HasChanged) {
+                        cmd.Parameters.Clear();
                         if (recipeItem.IsPersistent) {
                             cmd.CommandText = "UPDATE recipeItems SET " + "Recipe_ID = @Recipe_ID, " + "Ingredient_ID = @Ingredient_ID, " + "PurchasePrice = @PurchasePrice, " + "Quantity = @Quantity, " + "Loss = @Loss, " + "Modified = @Modified, " + "Deleted = @Deleted " + "WHERE ID = @ID";
                         } else {
@@ -446,6 +446,7 @@ namespace KF {
                 recipe.HasChanged = false;
             } catch (Exception ex) {
                 log.Error("Caught the following exception: ", ex);
+                throw;
             }
 
             return recipe;

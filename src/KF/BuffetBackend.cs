@@ -144,6 +144,7 @@ namespace KF {
                 buffet.HasChanged = false;
             } catch (Exception ex) {
                 log.Error("Caught the following exception: ", ex);
+                throw;
             }
 
             return buffet;

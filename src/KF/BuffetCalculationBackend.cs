@@ -18,7 +18,7 @@ namespace KF
     #region Logger
     /// <summary>
     /// One logger for the whole class, named after the declaring type. Every caught exception in
-    /// this file is written here instead of being rethrown.
+    /// this file is written here; those of Save and Delete are then rethrown.
     /// </summary>
     private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
     #endregion
@@ -264,8 +264,8 @@ namespace KF
             cn.Open ();
           }
           
-          // Any exception inside is caught and logged by DoSave, so Complete still runs and
-          // commits whatever was written before the failure.
+          // Any exception inside is logged and rethrown by DoSave, so Complete is skipped and
+          // whatever was written before the failure is rolled back.
           buffetCalculation = Save (buffetCalculation, cn);
 
           ts.Complete ();
@@ -382,10 +382,9 @@ namespace KF
         // Save tries again.
         buffetCalculation.HasChanged = false;
       }
-      catch (Exception ex) { BuffetCalculationBackend.log.Error ("Caught the following exception: ", ex); }
+      catch (Exception ex) { BuffetCalculationBackend.log.Error ("Caught the following exception: ", ex); throw; }
       
-      // On failure the object comes back with whatever state it had reached, such as a saved
-      // buffet and no calculation ID.
+      // Reached only after a successful save; a failure is rethrown above.
       return buffetCalculation;
     }
 
@@ -408,8 +407,7 @@ namespace KF
         cn = new SQLiteConnection (Constants.DATABASE_CONNECTION_STRING);
         cn.Open ();
 
-        // If Open throws, tr stays null, and the Rollback in the catch then throws a
-        // NullReferenceException out of this method.
+        // If Open throws, tr stays null, and the catch has nothing to roll back.
         tr = cn.BeginTransaction ();
         cm = cn.CreateCommand ();
         cm.CommandText = "UPDATE buffetCalculations" + 
@@ -464,7 +462,8 @@ namespace KF
       }
       catch (Exception ex) { 
         BuffetCalculationBackend.log.Error ("Caught the following exception: ", ex); 
-        tr.Rollback ();
+        if (tr != null) { tr.Rollback (); }
+        throw;
       }
       finally {
         if (cn != null && cn.State == ConnectionState.Open) {

@@ -142,8 +142,8 @@ namespace KF
     /// <returns>Objeto guardado en la base de datos.</returns>
     public Category Save (Category category)
     {
-      // Ambient transaction. Because DoSave swallows errors, Complete always runs once the
-      // connection opens.
+      // Ambient transaction. DoSave logs and rethrows errors, so Complete runs only after a
+      // successful write.
       using (TransactionScope ts = new TransactionScope ())
       {
         using (SQLiteConnection cn = new SQLiteConnection (Constants.DATABASE_CONNECTION_STRING))
@@ -227,7 +227,7 @@ namespace KF
         // Left set if anything above threw, so the object still counts as unsaved.
         category.HasChanged = false;
       }
-      catch (Exception ex) { CategoryBackend.log.Error ("Caught the following exception: ", ex); }
+      catch (Exception ex) { CategoryBackend.log.Error ("Caught the following exception: ", ex); throw; }
       
       return category;
     }
@@ -302,7 +302,8 @@ namespace KF
         cn = new SQLiteConnection (Constants.DATABASE_CONNECTION_STRING);
         cn.Open ();
 
-        // A single statement inside a transaction. If Open fails, tr is null and Rollback throws.
+        // A single statement inside a transaction. If Open fails, tr is null and only the error is
+        // passed on.
         tr = cn.BeginTransaction ();
         cm = cn.CreateCommand ();
         cm.CommandText = "UPDATE categories SET " + 
@@ -318,7 +319,8 @@ namespace KF
       }
       catch (Exception ex) { 
         CategoryBackend.log.Error ("Caught the following exception: ", ex); 
-        tr.Rollback ();
+        if (tr != null) { tr.Rollback (); }
+        throw;
       }
       finally {
         if (cn != null && cn.State == ConnectionState.Open) {

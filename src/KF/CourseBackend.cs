@@ -304,6 +304,7 @@ namespace KF
 			catch( Exception e )
 			{
 				KF.CourseBackend.log.Error( "Caught the following exception: ", e );
+				throw;
 			}
 			
 			return course;

@@ -20,8 +20,9 @@ namespace KF
 
         /// <summary>
         /// Brings the database up to schema version 414 in ascending order. Each step runs only if
-        /// the number reached so far is below its target, so later steps see the number left by the
-        /// earlier ones. A version like 4.1.4 is stored as 414.
+        /// the number reached so far is below its target and has reached the step before it, so a
+        /// failed step stops the later ones and is tried again at the next start. A version like
+        /// 4.1.4 is stored as 414.
         /// </summary>
         public void Execute()
         {
@@ -49,7 +50,7 @@ namespace KF
             }
 
             // Upgrade to 2.8.0
-            if (dbVersionNumber < 280)
+            if (dbVersionNumber >= 267 && dbVersionNumber < 280)
             {
                 if (this.Upgrade280() == true)
                 {
@@ -58,7 +59,7 @@ namespace KF
             }
 
             // Upgrade to 3.0.0
-            if (dbVersionNumber < 300)
+            if (dbVersionNumber >= 280 && dbVersionNumber < 300)
             {
                 if (this.Upgrade300() == true)
                 {
@@ -67,7 +68,7 @@ namespace KF
             }
 
             // Upgrade to 4.1.0
-            if (dbVersionNumber < 410)
+            if (dbVersionNumber >= 300 && dbVersionNumber < 410)
             {
                 if (this.Upgrade410() == true)
                 {
@@ -76,7 +77,7 @@ namespace KF
             }
             
             // Upgrade to 4.1.4
-            if (dbVersionNumber < 414)
+            if (dbVersionNumber >= 410 && dbVersionNumber < 414)
             {
                 if (this.Upgrade414() == true)
                 {
@@ -118,12 +119,12 @@ namespace KF
                         comm.ExecuteNonQuery();
 
                         ok = true;
+                        ts.Complete();
                     }
                     catch (Exception ex)
                     {
                         log.Error("Caught the following exception: ", ex);
                     }
-                    ts.Complete();
                 }
             }
 
@@ -186,12 +187,12 @@ namespace KF
                         comm.ExecuteNonQuery();
 
                         ok = true;
+                        ts.Complete();
                     }
                     catch (Exception ex)
                     {
                         log.Error("Caught the following exception: ", ex);
                     }
-                    ts.Complete();
                 }
             }
 
@@ -235,8 +236,7 @@ namespace KF
 
                         SQLiteDataReader reader = comm.ExecuteReader();
 
-                        // A row that fails to read is logged and left out of the list, so it keeps
-                        // its old Weight.
+                        // A row that fails to read after its ID is logged and still renumbered.
                         if (reader.FieldCount > 0)
                         {
                             List<Course> lst = new List<Course>();
@@ -248,6 +248,8 @@ namespace KF
                                     // Read one line in a data type
                                     Course c = new Course();
                                     c.ID = reader.GetInt32(reader.GetOrdinal("ID"));
+                                    // Add the new course "c" to the list
+                                    lst.Add(c);
                                     c.Description = reader.GetString(reader.GetOrdinal("Description"));
                                     c.Quote = reader.GetDouble(reader.GetOrdinal("Quote"));
                                     c.Weight = reader.GetInt32(reader.GetOrdinal("Weight"));
@@ -255,9 +257,6 @@ namespace KF
                                     c.Modified = reader.GetDateTime(reader.GetOrdinal("Modified"));
                                     c.IsDeleted = reader.GetBoolean(reader.GetOrdinal("Deleted"));
                                     c.HasChanged = false;
-
-                                    // Add the new course "c" to the list
-                                    lst.Add(c);
                                 }
                                 catch (Exception e)
                                 {
@@ -313,12 +312,12 @@ namespace KF
                         comm.ExecuteNonQuery();
 
                         ok = true;
+                        ts.Complete();
                     }
                     catch (Exception ex)
                     {
                         log.Error("Caught the following exception: ", ex);
                     }
-                    ts.Complete();
                 }
             }
 
@@ -368,6 +367,9 @@ namespace KF
                                     Course c = new Course();
 
                                     c.ID = reader.GetInt32(reader.GetOrdinal("ID"));
+
+                                    // Den neuen Datensatz "c" der Liste hinzufügen
+                                    lst.Add(c);
                                     c.Description = reader.GetString(reader.GetOrdinal("Description"));
                                     c.Quote = reader.GetDouble(reader.GetOrdinal("Quote"));
                                     c.Weight = reader.GetInt32(reader.GetOrdinal("Weight"));
@@ -375,9 +377,6 @@ namespace KF
                                     c.Modified = reader.GetDateTime(reader.GetOrdinal("Modified"));
                                     c.IsDeleted = reader.GetBoolean(reader.GetOrdinal("Deleted"));
                                     c.HasChanged = false;
-
-                                    // Den neuen Datensatz "c" der Liste hinzufügen
-                                    lst.Add(c);
                                 }
                                 catch (Exception e)
                                 {
@@ -422,12 +421,12 @@ namespace KF
                         comm.ExecuteNonQuery();
 
                         ok = true;
+                        ts.Complete();
                     }
                     catch (Exception ex)
                     {
                         log.Error("Caught the following exception: ", ex);
                     }
-                    ts.Complete();
                 }
             }
 

@@ -196,7 +196,7 @@ namespace KF
           ingredientBackend = new IngredientBackend();
           unitBackend = new UnitBackend();
           // ID is the key, so at most one row is expected. If a row cannot be read, the error is
-          // logged and loading goes on.
+          // logged and null is returned.
           while (dr.Read())
           {
             try
@@ -227,6 +227,7 @@ namespace KF
             catch (Exception exc)
             {
               log.Error("Caught the following exception: ", exc);
+              ingredient = null;
             }
           }
           dr.Close();
@@ -521,6 +522,7 @@ namespace KF
       catch (Exception exc)
       {
         log.Error("Caught the following exception: ", exc);
+        throw;
       }
 
       return ingredient;
@@ -617,8 +619,12 @@ namespace KF
       catch (Exception exc)
       {
         log.Error("Caught the following exception: ", exc);
-        // If the connection could not be opened, tx is still null when this line runs.
-        tx.Rollback();
+        // If the connection could not be opened, tx is still null and there is nothing to undo.
+        if (tx != null)
+        {
+          tx.Rollback();
+        }
+        throw;
       }
       finally
       {

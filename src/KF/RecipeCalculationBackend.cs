@@ -234,7 +234,7 @@ namespace KF {
 
 				recipeCalculation.HasChanged = false;
 			}
-			catch (Exception x) { log.Error("Caught the following exception: ", x); }
+			catch (Exception x) { log.Error("Caught the following exception: ", x); throw; }
 
 			return recipeCalculation;
 		}
@@ -279,7 +279,9 @@ namespace KF {
 			}
 			catch (Exception x) {
 				log.Error("Caught the following exception: ", x);
-				tr.Rollback();
+				if (tr != null)
+					tr.Rollback();
+				throw;
 			}
 			finally {
 				if ((cn != null) && (cn.State == ConnectionState.Open))

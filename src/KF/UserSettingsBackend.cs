@@ -28,7 +28,7 @@ namespace KF {
 		/// <summary>
 		/// Any key from CONFIGURATION_KEYS that is missing is added with an empty value and the
 		/// file is saved, so later lookups find the key. Parsing an empty VAT or boolean value
-		/// throws, and the method then returns null.
+		/// throws; that is logged, and the settings read before that key are returned.
 		/// </summary>
 		public UserSettings GetAllUserSettings() {
 			UserSettings userSettings = null;
