@@ -77,7 +77,11 @@ VALUES (2, 1, 25, 30, 3, 19, datetime('now'), datetime('now'), 0);", cn).Execute
 				new BuffetCalculationReport(new BuffetCalculationBackend().GetAll()[0]),
 				new IngredientListReport(new IngredientBackend().GetAll()) };
 			foreach (PrintDocument report in reports)
+			{
+				// Printed twice, as preview then print: the second run starts at the first page too.
 				AssertPages(report, report);
+				AssertPages(report, report);
+			}
 		}
 
 		[Fact]

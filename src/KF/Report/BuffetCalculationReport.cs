@@ -9,8 +9,8 @@ namespace KF.Report
 {
     /// <summary>
     /// Prints one buffet calculation over as many pages as needed. printedRows and printedPages
-    /// persist between OnPrintPage calls, which is how later pages resume; a second print run with
-    /// the same instance starts from the old counters.
+    /// persist between OnPrintPage calls, which is how later pages resume; OnBeginPrint resets them
+    /// for each print run.
     /// </summary>
     public class BuffetCalculationReport : PrintDocument
     {
@@ -23,6 +23,14 @@ namespace KF.Report
         public BuffetCalculationReport(BuffetCalculation buffetCalculation)
         {
             this.buffetCalculation = buffetCalculation;
+        }
+
+        protected override void OnBeginPrint(PrintEventArgs e)
+        {
+            // Each print job, e.g. a print after a preview, starts at the first row and page.
+            printedRows = 0;
+            printedPages = 0;
+            base.OnBeginPrint(e);
         }
 
         protected override void OnPrintPage(PrintPageEventArgs e)

@@ -24,6 +24,14 @@ namespace KF.Report
             this.ingredientList = ingredientList;
         }
 
+        protected override void OnBeginPrint(PrintEventArgs e)
+        {
+            // Each print job, e.g. a print after a preview, starts at the first row and page.
+            printedRows = 0;
+            printedPages = 0;
+            base.OnBeginPrint(e);
+        }
+
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
             Graphics graphics = e.Graphics;
