@@ -91,6 +91,8 @@ VALUES (2, 1, 25, 30, 3, 19, datetime('now'), datetime('now'), 0);", cn).Execute
 			InventoryController controller = new InventoryController();
 			TestSupport.OnNextDialog(form => form.Close());
 			controller.OpenDialog();
+			// A cleared cell leaves its row's worth empty; the list still prints to its end.
+			TestSupport.Field<View.InventoryForm>(controller, "inventoryForm").DsIngredients.Tables[0].Rows[0]["Quantity"] = DBNull.Value;
 			AssertPages(TestSupport.Field<PrintDocument>(controller, "printDocumentInventoryList"), controller);
 		}
 

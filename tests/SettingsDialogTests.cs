@@ -38,10 +38,16 @@ namespace KF.Tests
 				TestSupport.Click(form, "btnSave");
 				TestSupport.Click(form, "btnCancel");
 			});
-			new InventoryController().OpenDialog();
+			InventoryController controller = new InventoryController();
+			controller.OpenDialog();
 			Assert.Equal(10.0, worth);
 			Assert.Contains("verändert", TestSupport.Messages[0]);
 			Assert.Equal(new[] { 4.0, 0.0 }, backend.GetAll().ConvertAll(i => i.Quantity));
+			// A cleared cell, as .NET's grid stores it (Mono's grid reports a data error), saves 0.
+			TestSupport.Field<View.InventoryForm>(controller, "inventoryForm").DsIngredients.Tables[0].Rows[0]["Quantity"] = DBNull.Value;
+			TestSupport.Answer(DialogResult.Yes);
+			controller.Save();
+			Assert.Equal(0.0, backend.GetAll()[0].Quantity);
 		}
 
 		[Fact]

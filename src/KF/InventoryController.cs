@@ -166,7 +166,8 @@ namespace KF {
 							ingredient.Description = row["Description"].ToString();
 							ingredient.PurchaseUnit = double.Parse( row["PurchaseUnit"].ToString() );
 							ingredient.PurchasePricePerUnit = double.Parse( row["PurchasePricePerUnit"].ToString() );
-							ingredient.Quantity = double.Parse( row["Quantity"].ToString() );
+							// A cleared quantity cell holds DBNull and counts as 0.
+							ingredient.Quantity = row.IsNull( "Quantity" ) ? 0 : double.Parse( row["Quantity"].ToString() );
 
 							// The unit is matched by its description text. If no description
 							// matches, the saved ingredient keeps no unit from this loop.
@@ -283,7 +284,8 @@ namespace KF {
 					// SumPerPage is never reset between pages, so the footer shows a running
 					// total. For example, pages worth 120.00 and 80.00 print Übertrag 120.00 and
 					// then Endsumme 200.00.
-					SumPerPage += double.Parse( row["Worth"].ToString() );
+					// A cleared quantity leaves Worth DBNull; such a row adds 0.
+					SumPerPage += row.IsNull( "Worth" ) ? 0 : double.Parse( row["Worth"].ToString() );
 
 					printHeight += fontPrint.Height;
 
