@@ -21,7 +21,7 @@ namespace KF {
             XmlConfigurator.Configure(new FileInfo(Path.Combine(Constants.DATA_PATH, "wellara.exe.config")));
 
             // Abfragen der Bildschirmauflösung, beim Unterschreiten von 1024x768 wird die Applikation beendet!
-            if (SystemInformation.PrimaryMonitorSize.Width < 1024 && SystemInformation.PrimaryMonitorSize.Height < 768) {
+            if (SystemInformation.PrimaryMonitorSize.Width < 1024 || SystemInformation.PrimaryMonitorSize.Height < 768) {
                 MessageBox.Show(string.Format("Die verwendete Bildschirmauflösung ({0}x{1} Pixel) ist zu gering!" + System.Environment.NewLine + "Zur fehlerfreien Ausführung wird mindestens eine Auflösung von 1024x768 Pixeln benötigt!", SystemInformation.PrimaryMonitorSize.Width, SystemInformation.PrimaryMonitorSize.Height), "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             } else {
                 Application.Run(new MainForm());

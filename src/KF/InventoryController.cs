@@ -328,6 +328,8 @@ namespace KF {
 			} finally {
 				headerPrint.Dispose();
 				fontPrint.Dispose();
+				penPrint.Dispose();
+				strFormat.Dispose();
 			}
 		}
 		

@@ -975,11 +975,11 @@ namespace KF
             nodeToAdd.Tag = category;
 
             tvRecipeCalculation.Nodes.Add(nodeToAdd);
-            // Label editing starts right away, so the placeholder name can be replaced. This needs
-            // label editing to be enabled on the tree.
-            nodeToAdd.BeginEdit();
-
             tvRecipeCalculation.SelectedNode = nodeToAdd;
+            // Label editing starts right away, after the selection change that would end it, so
+            // the placeholder name can be replaced. This needs label editing to be enabled on the
+            // tree.
+            nodeToAdd.BeginEdit();
         }
 
         void mnuDeleteRecipeCategory_Click(object sender, EventArgs e)

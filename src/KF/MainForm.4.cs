@@ -74,10 +74,10 @@ namespace KF
 			
 			this.tvBuffetCalculation.Nodes.Add(node);
 			
-			// Opens the rename editor right away; the name is stored in
-			// TvBuffetCalculationAfterLabelEdit.
-			node.BeginEdit();
 			this.tvBuffetCalculation.SelectedNode = node;
+			// Opens the rename editor right away, after the selection change that would end it;
+			// the name is stored in TvBuffetCalculationAfterLabelEdit.
+			node.BeginEdit();
 		}
 
 		void mnuDeleteBuffetCategory_Click(object sender, EventArgs e)
@@ -355,7 +355,7 @@ namespace KF
 						
 						this.ShowRecipeCalculation(this.RecipeCalculation);
 						
-						Cursor.Current = Cursors.WaitCursor;
+						Cursor.Current = Cursors.Default;
 					}
 				}
 		}
@@ -378,7 +378,7 @@ namespace KF
 						
 						this.ShowBuffetRecipe(this.BuffetRecipe);
 						
-						Cursor.Current = Cursors.WaitCursor;
+						Cursor.Current = Cursors.Default;
 					}
 				}
 		}
@@ -400,7 +400,7 @@ namespace KF
 						
 						this.ShowBuffetCalculation(this.BuffetCalculation);
 						
-						Cursor.Current = Cursors.WaitCursor;
+						Cursor.Current = Cursors.Default;
 					}
 				}
 		}

@@ -223,9 +223,10 @@ namespace KF.Report
             }
             finally
             {
-                // Fonts are freed on every path; the pen is not covered.
+                // Fonts and pen are freed on every path.
                 boldFont.Dispose();
                 font.Dispose();
+                pen.Dispose();
             }
         }
     }

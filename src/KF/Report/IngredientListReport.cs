@@ -74,7 +74,8 @@ namespace KF.Report
                         // at the top margin, so the bottom margin is effectively counted twice.
                         if (currentPosition >= printingAreaHeight)
                         {
-                            e.HasMorePages = true;
+                            // A next page only while a row that is not deleted is left.
+                            e.HasMorePages = ingredientList.FindLastIndex(x => !x.IsDeleted) >= printedRows;
                             break;
                         }
                     }

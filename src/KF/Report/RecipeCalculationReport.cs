@@ -256,10 +256,11 @@ namespace KF.Report
             }
             finally
             {
-                // The fonts are created fresh for each page and disposed here whether or not the
-                // page failed.
+                // The fonts and the pen are created fresh for each page and disposed here whether
+                // or not the page failed.
                 fontBold.Dispose();
                 font.Dispose();
+                blackPen.Dispose();
             }
         }
     }
