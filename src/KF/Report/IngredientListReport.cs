@@ -70,9 +70,9 @@ namespace KF.Report
                         printedRows++;
                         currentPosition += font.Height;
 
-                        // The limit is the printable height, compared to a position that started
-                        // at the top margin, so the bottom margin is effectively counted twice.
-                        if (currentPosition >= printingAreaHeight)
+                        // The limit is the printable height below the top margin, where the
+                        // position started, so each page fills down to the bottom margin.
+                        if (currentPosition >= printingAreaHeight + e.PageSettings.Margins.Top)
                         {
                             // A next page only while a row that is not deleted is left.
                             e.HasMorePages = ingredientList.FindLastIndex(x => !x.IsDeleted) >= printedRows;
