@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Data.SQLite;
 using System.Drawing.Printing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -31,10 +30,7 @@ namespace KF.Tests
 		private static void Seed()
 		{
 			TestSupport.FreshData();
-			using (SQLiteConnection cn = new SQLiteConnection(Constants.DATABASE_CONNECTION_STRING))
-			{
-				cn.Open();
-				new SQLiteCommand(@"
+			TestSupport.Sql(@"
 WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 100)
 INSERT INTO ingredients (Description, Unit_ID, PurchaseUnit, PurchasePricePerUnit, Quantity, Created, Modified, Deleted)
 SELECT 'Zutat ' || i, 1, 1, i / 10.0, 2, datetime('now'), datetime('now'), 0 FROM n;
@@ -50,8 +46,7 @@ VALUES (1, 1, 9.5, 12, 3, 19, datetime('now'), datetime('now'), 0);
 INSERT INTO buffets (Description, Servings, Comment, Created, Modified, Deleted) VALUES ('Sommerfest', 50, '', datetime('now'), datetime('now'), 0);
 INSERT INTO buffetsToRecipes (Buffet_ID, Recipe_ID, Created, Modified, Deleted) SELECT 1, ID, Created, Modified, 0 FROM recipes WHERE ID > 1;
 INSERT INTO buffetCalculations (Category_ID, Buffet_ID, SalesPrice1, SalesPrice2, Multiplicator, VAT, Created, Modified, Deleted)
-VALUES (2, 1, 25, 30, 3, 19, datetime('now'), datetime('now'), 0);", cn).ExecuteNonQuery();
-			}
+VALUES (2, 1, 25, 30, 3, 19, datetime('now'), datetime('now'), 0);");
 		}
 
 		/// <summary>
