@@ -255,13 +255,13 @@ namespace KF
         cm = cn.CreateCommand ();
         // Type 1 is counted against recipeCalculations and type 2 against buffetCalculations. Only
         // live calculations count.
-        if (category.Type.Equals (1))
+        if (category.Type.Equals (Category.Recipe))
         {
           cm.CommandText = String.Format ("SELECT COUNT(*) FROM recipeCalculations" + 
                                           " WHERE " + Constants.DATABASE_COLUMN_DELETED + " = '0' AND " + 
                                           Constants.DATABASE_COLUMN_CATEGORY_ID + " = '{0}'", category.ID);
         }
-        else if (category.Type.Equals (2))
+        else if (category.Type.Equals (Category.Buffet))
         {
           cm.CommandText = String.Format ("SELECT COUNT(*) FROM buffetCalculations" + 
                                           " WHERE " + Constants.DATABASE_COLUMN_DELETED + " = '0' AND " + 

@@ -32,9 +32,9 @@ namespace KF
 		/// </summary>
 		void FillBuffetCalculationTreeView(List<Category> categoryList, List<BuffetCalculation> buffetCalculationList)
 		{
-			BuffetCalculation buffetCalculation = null;
-			Category category = null;
-			Recipe buffetRecipe = null;
+			BuffetCalculation selectedBuffetCalculation = null;
+			Category selectedCategory = null;
+			Recipe selectedBuffetRecipe = null;
 			TreeNode selectedNode = null;
 
 			// The wait cursor is set here and reset at the end without try/finally, so an
@@ -51,15 +51,15 @@ namespace KF
 					// remembered and nothing is reselected.
 					if (selectedNode.Tag.GetType() == typeof(BuffetCalculation))
 					{
-						buffetCalculation = (BuffetCalculation)selectedNode.Tag;
+						selectedBuffetCalculation = (BuffetCalculation)selectedNode.Tag;
 					}
 					else if (selectedNode.Tag.GetType() == typeof(Category))
 					{
-						category = (Category)selectedNode.Tag;
+						selectedCategory = (Category)selectedNode.Tag;
 					}
 					else if (selectedNode.Tag.GetType() == typeof(Recipe))
 					{
-						buffetRecipe = (Recipe)selectedNode.Tag;
+						selectedBuffetRecipe = (Recipe)selectedNode.Tag;
 					}
 				}
 	
@@ -74,27 +74,27 @@ namespace KF
 			TreeNode buffetCalculationNode;
 			TreeNode buffetRecipeNode;
 
-      foreach (Category category1 in categoryList)
+      foreach (Category category in categoryList)
 			{
-				categoryNode = new TreeNode(category1.Description);
-				categoryNode.Tag = category1;
+				categoryNode = new TreeNode(category.Description);
+				categoryNode.Tag = category;
 
 				// Only the remembered kind of object is non-null, so at most one of the three ID
 				// checks in the loops can match. If several nodes match, for example the same
 				// recipe ID in two buffets, the last one built wins.
-				if (category != null && category.ID.Equals(category1.ID))
+				if (selectedCategory != null && selectedCategory.ID.Equals(category.ID))
 				{
 					selectedNode = categoryNode;
 				}
 
         // Buffet calculations are attached only under the category with the same ID. A calculation
         // whose category is not in categoryList gets no node at all.
-        foreach (BuffetCalculation buffetCalculation1 in buffetCalculationList.FindAll(delegate(BuffetCalculation b) { return (b.Category.ID == category1.ID); }))
+        foreach (BuffetCalculation buffetCalculation in buffetCalculationList.FindAll(delegate(BuffetCalculation b) { return (b.Category.ID == category.ID); }))
 				{
-					buffetCalculationNode = new TreeNode(buffetCalculation1.Buffet.Description);
-					buffetCalculationNode.Tag = buffetCalculation1;
+					buffetCalculationNode = new TreeNode(buffetCalculation.Buffet.Description);
+					buffetCalculationNode.Tag = buffetCalculation;
 
-					if (buffetCalculation != null && buffetCalculation.ID.Equals(buffetCalculation1.ID))
+					if (selectedBuffetCalculation != null && selectedBuffetCalculation.ID.Equals(buffetCalculation.ID))
 					{
 						selectedNode = buffetCalculationNode;
 					}
@@ -103,12 +103,12 @@ namespace KF
 
           // Every recipe of the buffet becomes a child node here, including ones flagged
           // IsDeleted. The grid in ShowBuffetCalculation filters those out.
-          foreach (Recipe buffetRecipe1 in buffetCalculation1.Buffet.Recipes)
+          foreach (Recipe buffetRecipe in buffetCalculation.Buffet.Recipes)
 					{
-						buffetRecipeNode = new TreeNode(buffetRecipe1.Description);
-						buffetRecipeNode.Tag = buffetRecipe1;
+						buffetRecipeNode = new TreeNode(buffetRecipe.Description);
+						buffetRecipeNode.Tag = buffetRecipe;
 
-						if (buffetRecipe != null && buffetRecipe.ID.Equals(buffetRecipe1.ID))
+						if (selectedBuffetRecipe != null && selectedBuffetRecipe.ID.Equals(buffetRecipe.ID))
 						{
 							selectedNode = buffetRecipeNode;
 						}

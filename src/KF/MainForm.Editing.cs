@@ -63,7 +63,7 @@ namespace KF
 		{
 			// The second argument selects the buffet category kind; the new category is saved
 			// first so it exists before the user renames it in place.
-			Category category = new Category("Neu",2);
+			Category category = new Category("Neu", Category.Buffet);
 			CategoryBackend backend = new CategoryBackend();
 			
 			category = backend.Save(category);
@@ -126,7 +126,7 @@ namespace KF
 		void TvRecipeCalculationAfterLabelEdit(object sender, NodeLabelEditEventArgs e)
 		{
 			RecipeCalculationBackend backend = null;
-			CategoryBackend backend2 = null;
+			CategoryBackend categoryBackend = null;
 			
 			// A null label means the edit was cancelled without change, so nothing is saved.
 			if(e.Label != null)
@@ -152,21 +152,21 @@ namespace KF
 						} else {
 							backend = new RecipeCalculationBackend();
 							
-							RecipeCalculation recipecalculation = this.RecipeCalculation;
+							RecipeCalculation recipeCalculation = this.RecipeCalculation;
 							
 							// A newly created calculation may not yet have a recipe; the first
 							// accepted name creates it.
-							if(recipecalculation.Recipe == null)
+							if(recipeCalculation.Recipe == null)
 							{
-								recipecalculation.Recipe = new Recipe(e.Label);
+								recipeCalculation.Recipe = new Recipe(e.Label);
 							} else {
-								recipecalculation.Recipe.Description = e.Label;
+								recipeCalculation.Recipe.Description = e.Label;
 							}
 							
 							// The edited calculation is taken from the form's current calculation,
 							// not from the node's tag, so the node must be the one currently
 							// shown.
-							this.RecipeCalculation = backend.Save(recipecalculation);
+							this.RecipeCalculation = backend.Save(recipeCalculation);
 							BindRecipeCalculationControls();
 						}
 					} else if(node.Tag.GetType() == typeof(KF.Model.Category))
@@ -183,11 +183,11 @@ namespace KF
 							
 							e.Node.BeginEdit();
 						} else {
-							backend2 = new CategoryBackend();
+							categoryBackend = new CategoryBackend();
 							Category modelCategory = (Category)node.Tag;
 							modelCategory.Description = e.Label;
 							
-							backend2.Save(modelCategory);
+							categoryBackend.Save(modelCategory);
 						}
 					}
 				}
@@ -198,7 +198,7 @@ namespace KF
 		{
 			BuffetCalculationBackend backend = null;
 			RecipeBackend recipeBackend = null;
-			CategoryBackend backend2 = null;
+			CategoryBackend categoryBackend = null;
 			
 			if(e.Label != null)
 			{
@@ -271,11 +271,11 @@ namespace KF
 							
 							e.Node.BeginEdit();
 						} else {
-							backend2 = new CategoryBackend();
+							categoryBackend = new CategoryBackend();
 							Category modelCategory = (Category)node.Tag;
 							modelCategory.Description = e.Label;
 							
-							backend2.Save(modelCategory);
+							categoryBackend.Save(modelCategory);
 						}
 					}
 				}
@@ -698,7 +698,6 @@ namespace KF
 
 		void BtnBuffetRecipeDeleteRecipeClick(object sender, EventArgs e)
 		{
-			BuffetCalculationBackend backend = null;
 			OutlookGridRow row = (OutlookGridRow) ogBuffetCalculation.CurrentRow;
 			if(row != null && row.Index != -1 && !row.IsGroupRow)
 			{
@@ -708,7 +707,6 @@ namespace KF
 				                    MessageBoxButtons.YesNo,
 				                    MessageBoxIcon.Exclamation) == DialogResult.Yes)
 				{
-					backend = new BuffetCalculationBackend();
 
 					// The grid cell holds the recipe ID; every buffet recipe with that ID is
 					// removed, together with its child nodes under the selected buffet node in the
@@ -750,7 +748,6 @@ namespace KF
 		void BtnBuffetRecipeAddRecipeClick(object sender, EventArgs e)
 		{
 			RecipeBackend recipeBackend = null;
-			BuffetCalculationBackend buffetCalculationBackend = null;
 			
 			TreeNode node = this.tvBuffetCalculation.SelectedNode;
 			if (node!=null && node.Tag != null && node.Tag.GetType() == typeof(BuffetCalculation))
@@ -762,7 +759,6 @@ namespace KF
 				if(recipes != null && recipes.Count > 0)
 				{
 					recipeBackend = new RecipeBackend();
-					buffetCalculationBackend = new BuffetCalculationBackend();
 					
 					foreach(Recipe recipe in recipes)
 					{
@@ -806,14 +802,14 @@ namespace KF
 				// updates during binding do not trigger rescaling.
 				if(this.txtBuffetCalculationServings != null && this.txtBuffetCalculationServings.Modified == true)
 				{
-					double value1 = 0;
-					// Text that does not parse leaves value1 at 0, so a non-numeric entry is
+					double newServings = 0;
+					// Text that does not parse leaves newServings at 0, so a non-numeric entry is
 					// treated as 0 servings and still offers to rescale.
-					double.TryParse(this.txtBuffetCalculationServings.Text, out value1);
+					double.TryParse(this.txtBuffetCalculationServings.Text, out newServings);
 					
 					// Rescaling is only offered when the number actually differs from the stored
 					// buffet servings; an unchanged value skips the prompt.
-					if(this.BuffetCalculation != null && this.BuffetCalculation.Buffet != null && !this.BuffetCalculation.Buffet.Servings.Equals(value1))
+					if(this.BuffetCalculation != null && this.BuffetCalculation.Buffet != null && !this.BuffetCalculation.Buffet.Servings.Equals(newServings))
 					{
 						double factor = 0;
 						
@@ -822,7 +818,7 @@ namespace KF
 							// servings there is no base, so the factor falls back to 0 and a "Yes"
 							// answer sets every dish's servings to 0.
 							if(this.BuffetCalculation.Buffet.Servings == 0) throw new DivideByZeroException();
-							factor = value1 / this.BuffetCalculation.Buffet.Servings;
+							factor = newServings / this.BuffetCalculation.Buffet.Servings;
 						} catch {
 							factor = 0;
 						}
@@ -833,14 +829,14 @@ namespace KF
 						                   MessageBoxButtons.YesNo,
 						                   MessageBoxIcon.Question) == DialogResult.Yes)
 						{
-							double value2;
+							double scaledServings;
 							foreach(Recipe recipe in this.BuffetCalculation.Buffet.Recipes)
 							{
 								// Each dish keeps its share of the buffet: e.g. buffet servings 40
 								// -> 60 gives factor 1.5, so a dish with 12 servings becomes 18;
 								// results are rounded to 2 decimals.
-								value2 = recipe.Servings * factor;
-								recipe.Servings = Math.Round(value2, 2);
+								scaledServings = recipe.Servings * factor;
+								recipe.Servings = Math.Round(scaledServings, 2);
 							}
 						}
 					}
@@ -980,7 +976,7 @@ namespace KF
 			{
 				// The VAT combo text must parse as a number; the parse runs with the current
 				// culture.
-				double vat = double.Parse(this.cboBuffetCalculationVAT.Text.ToString());
+				double vat = double.Parse(this.cboBuffetCalculationVAT.Text);
 				this.BuffetCalculation.VAT = vat;
 				
 				this.BindingContext[this.BuffetCalculation].EndCurrentEdit();
@@ -992,7 +988,7 @@ namespace KF
 		{
 			if(!this.IsFormLoading && this.IsRecipeCalculationVisible)
 			{
-				double vat = double.Parse(this.cboRecipeCalculationVAT.Text.ToString());
+				double vat = double.Parse(this.cboRecipeCalculationVAT.Text);
 				this.RecipeCalculation.VAT = vat;
 				
 				this.BindingContext[this.RecipeCalculation].EndCurrentEdit();

@@ -64,8 +64,8 @@ namespace KF
                 blvIngredients.Refresh();
                 foreach (DataGridViewRow row in dgvIngredients.Rows)
                 {
-                    Ingredient ingredient2 = (Ingredient)(row.DataBoundItem as ObjectView<Ingredient>).Object;
-                    if (ingredient2 != null && ingredient2.ID.Equals(ingredient.ID))
+                    Ingredient rowIngredient = (row.DataBoundItem as ObjectView<Ingredient>).Object;
+                    if (rowIngredient != null && rowIngredient.ID.Equals(ingredient.ID))
                     {
                         row.Selected = true;
                         // Setting CurrentCell moves the keyboard focus to the row as well as
@@ -109,9 +109,9 @@ namespace KF
                     
                     if (ingredients != null && ingredients.Count > 0)
                     {
-                        foreach (Ingredient ingredient2 in ingredients)
+                        foreach (Ingredient savedIngredient in ingredients)
                         {
-                            IngredientList[IngredientList.IndexOf(ingredient2)] = ingredient2;
+                            IngredientList[IngredientList.IndexOf(savedIngredient)] = savedIngredient;
                         }
                     }
                     
@@ -757,9 +757,8 @@ namespace KF
                 return;
             }
 
-            // Integer division runs before the cast, so the Math.Round call has nothing to round:
-            // 15 displayed rows give 7, not 8, and 1 row gives 0.
-            int half = (int)Math.Round((double)(dgv.DisplayedRowCount(false) / 2));
+            // Integer division rounds down: 15 displayed rows give 7, not 8, and 1 row gives 0.
+            int half = dgv.DisplayedRowCount(false) / 2;
 
             // Scrolls only when the selected row is outside the middle band of the visible window.
             // With the first visible row at 20, 15 rows shown and half 7, rows 27 to 27 stay put;
@@ -805,7 +804,7 @@ namespace KF
         	Button button = (Button)sender;
             foreach (DataGridViewRow row in dgvIngredients.Rows)
             {
-                Ingredient ingredient = (Ingredient)(row.DataBoundItem as ObjectView<Ingredient>).Object;
+                Ingredient ingredient = (row.DataBoundItem as ObjectView<Ingredient>).Object;
                 // Takes the first row in the current grid order, sorted by description and
                 // possibly filtered by the search box, whose description starts with the button
                 // caption. If the filter hides every match, nothing is selected.

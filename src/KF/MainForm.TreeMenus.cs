@@ -511,10 +511,9 @@ namespace KF
                     // Items may be RecipeCalculation (copied in the dish tree) or Recipe (copied
                     // from a buffet). Each branch below converts to the form its tree needs.
                     // Each paste stores a new copy, so the same content can be pasted again.
-                    object recipe = (item is Recipe) ? (object)((Recipe)item).GetCopy() : ((RecipeCalculation)item).GetCopy();
+                    object itemCopy = (item is Recipe) ? (object)((Recipe)item).GetCopy() : ((RecipeCalculation)item).GetCopy();
 
                     RecipeCalculationBackend recipeCalculationBackend;
-                    CategoryBackend categoryBackend;
                     Category category;
                     RecipeCalculation recipeCalculation;
                     TreeNode selectedNode;
@@ -523,14 +522,13 @@ namespace KF
 
                     BuffetCalculationBackend buffetCalculationBackend;
                     RecipeBackend recipeBackend;
-                    TreeNode nodeToAdd2;
+                    TreeNode recipeNode;
 
                     if (selectedTab != null && selectedTab.Name.Equals("tpRecipeCalculation"))
                     {
                         if (tvRecipeCalculation.SelectedNode != null)
                         {
                             recipeCalculationBackend = new RecipeCalculationBackend();
-                            categoryBackend = new CategoryBackend();
                             category = null;
                             recipeCalculation = null;
 
@@ -539,13 +537,13 @@ namespace KF
                             // be a Category here.
                             category = (Category)selectedNode.Tag;
 
-                            if (recipe.GetType() == typeof(RecipeCalculation))
+                            if (itemCopy.GetType() == typeof(RecipeCalculation))
                             {
-                                recipeCalculation = (RecipeCalculation)recipe;
+                                recipeCalculation = (RecipeCalculation)itemCopy;
                             }
-                            else if (recipe.GetType() == typeof(Recipe))
+                            else if (itemCopy.GetType() == typeof(Recipe))
                             {
-                                recipeToSave = (Recipe)recipe;
+                                recipeToSave = (Recipe)itemCopy;
                                 // A plain Recipe is wrapped in a new calculation before it can be
                                 // placed in the dish tree.
                                 recipeCalculation = new RecipeCalculation(recipeToSave);
@@ -581,13 +579,13 @@ namespace KF
 
                             // In the buffet tree, only the bare Recipe is kept. A copied
                             // calculation contributes just its Recipe.
-                            if (recipe.GetType() == typeof(Recipe))
+                            if (itemCopy.GetType() == typeof(Recipe))
                             {
-                                recipeToSave = (Recipe)recipe;
+                                recipeToSave = (Recipe)itemCopy;
                             }
-                            else if (recipe.GetType() == typeof(RecipeCalculation))
+                            else if (itemCopy.GetType() == typeof(RecipeCalculation))
                             {
-                                recipeCalculation = (RecipeCalculation)recipe;
+                                recipeCalculation = (RecipeCalculation)itemCopy;
                                 recipeToSave = recipeCalculation.Recipe;
                             }
 
@@ -601,14 +599,14 @@ namespace KF
                             BuffetCalculation.Buffet.Add(recipeToSave);
                             BuffetCalculation = buffetCalculationBackend.Save(BuffetCalculation);
 
-                            nodeToAdd2 = new TreeNode();
-                            nodeToAdd2.Text = recipeToSave.Description;
-                            nodeToAdd2.Tag = recipeToSave;
+                            recipeNode = new TreeNode();
+                            recipeNode.Text = recipeToSave.Description;
+                            recipeNode.Tag = recipeToSave;
 
-                            tvBuffetCalculation.SelectedNode.Nodes.Add(nodeToAdd2);
+                            tvBuffetCalculation.SelectedNode.Nodes.Add(recipeNode);
                             tvBuffetCalculation.Sort();
-                            nodeToAdd2.EnsureVisible();
-                            tvBuffetCalculation.SelectedNode = nodeToAdd2;
+                            recipeNode.EnsureVisible();
+                            tvBuffetCalculation.SelectedNode = recipeNode;
                         }
                     }
                 }
@@ -638,13 +636,11 @@ namespace KF
             if (BuffetCalculationClipboard != null && BuffetCalculationClipboard.Count > 0)
             {
                 BuffetCalculationBackend buffetCalculationBackend = null;
-                CategoryBackend categoryBackend = null;
                 Category category = null;
 
                 if (tvBuffetCalculation.SelectedNode != null)
                 {
                     buffetCalculationBackend = new BuffetCalculationBackend();
-                    categoryBackend = new CategoryBackend();
 
                     TreeNode selectedNode = tvBuffetCalculation.SelectedNode;
                     category = (Category)selectedNode.Tag;
@@ -664,10 +660,10 @@ namespace KF
                         // three levels as one loaded from storage.
                         foreach (Recipe recipe in BuffetCalculation.Buffet.Recipes)
                         {
-                            TreeNode nodeToAdd2 = new TreeNode();
-                            nodeToAdd2.Text = recipe.Description;
-                            nodeToAdd2.Tag = recipe;
-                            nodeToAdd.Nodes.Add(nodeToAdd2);
+                            TreeNode recipeNode = new TreeNode();
+                            recipeNode.Text = recipe.Description;
+                            recipeNode.Tag = recipe;
+                            nodeToAdd.Nodes.Add(recipeNode);
                         }
 
                         tvBuffetCalculation.SelectedNode.Nodes.Add(nodeToAdd);
@@ -966,7 +962,7 @@ namespace KF
         /// </summary>
         void mnuAddRecipeCategory_Click(object sender, EventArgs e)
         {
-            Category category = new Category("Neu", 1);
+            Category category = new Category("Neu", Category.Recipe);
             CategoryBackend categoryBackend = new CategoryBackend();
             category = categoryBackend.Save(category);
 

@@ -504,15 +504,15 @@ namespace KF
 			
 			try
 			{
-				UserSettingsBackend usb = new UserSettingsBackend(Constants.CONFIGURATION_FILE);
-				Constants.USER_SETTINGS = usb.GetAllUserSettings();
+				UserSettingsBackend userSettingsBackend = new UserSettingsBackend(Constants.CONFIGURATION_FILE);
+				Constants.USER_SETTINGS = userSettingsBackend.GetAllUserSettings();
 				// When no database path is configured, the default file in DATA_PATH is written
 				// back to the settings. Later starts then read the stored path instead of deriving
 				// it again.
 				if(String.IsNullOrEmpty(Constants.USER_SETTINGS.DatabasePath))
 				{
 					Constants.USER_SETTINGS.DatabasePath = Path.Combine(Constants.DATA_PATH, "database.db3");
-					usb.Save(Constants.USER_SETTINGS);
+					userSettingsBackend.Save(Constants.USER_SETTINGS);
 				}
 				// The file must already exist, because nothing here creates it. A missing file
 				// aborts loading with the path in the message.
@@ -541,8 +541,8 @@ namespace KF
 				CategoryBackend categoryBackend = new CategoryBackend();
 				// The argument selects which category list is returned: 1 for the recipe tree and
 				// 2 for the buffet tree.
-				List<Category> recipeCategoryList = categoryBackend.GetAll(1);
-				List<Category> buffetCategoryList = categoryBackend.GetAll(2);
+				List<Category> recipeCategoryList = categoryBackend.GetAll(Category.Recipe);
+				List<Category> buffetCategoryList = categoryBackend.GetAll(Category.Buffet);
 				
 				RecipeCalculationBackend recipeCalculationBackend = new RecipeCalculationBackend();
 				BuffetCalculationBackend buffetCalculationBackend = new BuffetCalculationBackend();
