@@ -42,7 +42,7 @@ namespace KF
 		public List<Course> GetAll()
 		{
 			SQLiteConnection cn = null;
-			List<Course> l = null;
+			List<Course> courseList = null;
 			
 			try
 			{
@@ -55,7 +55,7 @@ namespace KF
 				
 				if( dr.FieldCount > 0 )
 				{					
-					l = new List<Course>();
+					courseList = new List<Course>();
 					
 					while( dr.Read() )
 					{
@@ -82,11 +82,11 @@ namespace KF
 							// does not count as modified and is not written back by Save.
 							c.HasChanged = false;
 							
-							l.Add( c );
+							courseList.Add( c );
 						}
 						catch( Exception e )
 						{
-							KF.CourseBackend.log.Error( "Caught the following exception: ", e );
+							log.Error( "Caught the following exception: ", e );
 						}
 					}
 					dr.Close();
@@ -94,7 +94,7 @@ namespace KF
 			}
 			catch( Exception e )
 			{
-				KF.CourseBackend.log.Error( "Caught the following exception: ", e );
+				log.Error( "Caught the following exception: ", e );
 			}
 			finally
 			{
@@ -104,7 +104,7 @@ namespace KF
 				}
 			}
 			
-			return l;
+			return courseList;
 		}
 		
 		/// <summary>
@@ -151,7 +151,7 @@ namespace KF
 						}
 						catch( Exception e )
 						{
-							KF.CourseBackend.log.Error( "Caught the following exception: ", e );
+							log.Error( "Caught the following exception: ", e );
 						}
 					}
 					dr.Close();
@@ -159,7 +159,7 @@ namespace KF
 			}
 			catch( Exception e )
 			{
-				KF.CourseBackend.log.Error( "Caught the following exception: ", e );
+				log.Error( "Caught the following exception: ", e );
 			}
 			finally
 			{
@@ -303,7 +303,7 @@ namespace KF
 			}
 			catch( Exception e )
 			{
-				KF.CourseBackend.log.Error( "Caught the following exception: ", e );
+				log.Error( "Caught the following exception: ", e );
 				throw;
 			}
 			
@@ -347,7 +347,7 @@ namespace KF
 			}
 			catch( Exception e )
 			{
-				KF.CourseBackend.log.Error( "Caught the following exception: ", e );
+				log.Error( "Caught the following exception: ", e );
 				
 				if( tr != null )
 				{
@@ -394,7 +394,7 @@ namespace KF
 			}
 			catch( Exception e )
 			{
-				KF.CourseBackend.log.Error( "Caught the following exception: ", e );
+				log.Error( "Caught the following exception: ", e );
 			}
 			finally
 			{

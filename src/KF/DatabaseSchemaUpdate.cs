@@ -455,10 +455,10 @@ namespace KF
                 SQLiteDataReader reader = comm.ExecuteReader();
                 // HasRows is read before the reader is closed, because the command is reused
                 // afterwards.
-                bool sqlExecuteResult = reader.HasRows;
+                bool keyExists = reader.HasRows;
                 reader.Close();
 
-                if (sqlExecuteResult == true)
+                if (keyExists == true)
                 {
                     comm.CommandText = "UPDATE [options] SET Value = @Value WHERE Key = @Key;";
                     comm.Parameters.AddWithValue("@Key", key);
@@ -571,7 +571,7 @@ namespace KF
         private bool CheckOptionsTable()
         {
             SQLiteConnection conn = null;
-            bool value = false;
+            bool tableExists = false;
 
             try
             {
@@ -587,7 +587,7 @@ namespace KF
 
                 if (reader.HasRows == true)
                 {
-                    value = true;
+                    tableExists = true;
                 }
                 reader.Close();
             }
@@ -603,7 +603,7 @@ namespace KF
                 }
             }
 
-            return value;
+            return tableExists;
         }
     }
 }

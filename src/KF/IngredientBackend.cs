@@ -97,10 +97,8 @@ namespace KF
 
           if (ingredientList != null)
           {
-            foreach (Ingredient ingredientListEntry in ingredientList)
+            foreach (Ingredient ingredient in ingredientList)
             {
-              Ingredient ingredient = ingredientListEntry;
-
               cmd.CommandText = "SELECT * FROM ingredientItems WHERE Deleted = '0' AND Parent_Ingredient_ID = @Parent_Ingredient_ID ORDER BY ID ASC";
               cmd.Parameters.Clear();
               cmd.Parameters.AddWithValue("@Parent_Ingredient_ID", ingredient.ID);
@@ -300,30 +298,29 @@ namespace KF
     }
 
     /// <summary>
-    /// Save an ingredient to a nested list containing all child ingredients.
+    /// Save an ingredient to a nested list containing all parent ingredients.
     /// </summary>
     /// <param name="ingredient">The ingredient to be saved.</param>
     /// <param name="nestedIngredientList">The list containing all nested ingredients.</param>
-    /// <returns>A list containing all child ingredients.</returns>
+    /// <returns>A list containing all parent ingredients.</returns>
     public List<Ingredient> Save(Ingredient ingredient, List<Ingredient> nestedIngredientList)
     {
       // Passes a change up the tree. The ingredient is saved, then every ingredient that uses it
       // as an item is saved in turn. Example: saving flour also saves a dough that lists flour,
       // and then a pizza that lists that dough. The list gathers every ingredient visited, in save
       // order. Null input returns the list unchanged. Each one is written, since a user loaded by
-      // GetChildren is unchanged in memory while its price has changed.
+      // GetParentIngredients is unchanged in memory while its price has changed.
       if (ingredient != null && nestedIngredientList != null)
       {
         ingredient.HasChanged = true;
         ingredient = Save(ingredient);
         nestedIngredientList.Add(ingredient);
-        // GetChildren returns the ingredients that hold this one as an item, not its own items.
-        List<Ingredient> childIngredients = GetChildren(ingredient.ID);
-        if (childIngredients != null && childIngredients.Count > 0)
+        List<Ingredient> parentIngredients = GetParentIngredients(ingredient.ID);
+        if (parentIngredients != null && parentIngredients.Count > 0)
         {
-          foreach (Ingredient childIngredient in childIngredients)
+          foreach (Ingredient parentIngredient in parentIngredients)
           {
-            Save(childIngredient, nestedIngredientList);
+            Save(parentIngredient, nestedIngredientList);
           }
         }
       }
@@ -529,11 +526,11 @@ namespace KF
     }
 
     /// <summary>
-    /// Gets the children.
+    /// Gets the parent ingredients.
     /// </summary>
     /// <param name="id">The id.</param>
-    /// <returns>The children of the ingredient with the specified id.</returns>
-    public List<Ingredient> GetChildren(int id)
+    /// <returns>The ingredients that hold the ingredient with the specified id as an item.</returns>
+    public List<Ingredient> GetParentIngredients(int id)
     {
       SQLiteConnection cn = null;
       SQLiteCommand cmd = null;

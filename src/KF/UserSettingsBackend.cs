@@ -38,15 +38,15 @@ namespace KF {
 				fileMap.ExeConfigFilename = this.configurationFile;
 				System.Configuration.Configuration config = ConfigurationManager.OpenMappedExeConfiguration(fileMap, ConfigurationUserLevel.None);
 
-				bool configExistsCheck = false;
+				bool keysAdded = false;
 				foreach (string s in Constants.CONFIGURATION_KEYS) {
 					if (config.AppSettings.Settings[s] == null) {
 						config.AppSettings.Settings.Add(s, string.Empty);
-						configExistsCheck = true;
+						keysAdded = true;
 					}
 				}
 
-				if (configExistsCheck.Equals(true))
+				if (keysAdded.Equals(true))
 					config.Save();
 
 				userSettings = new UserSettings();
