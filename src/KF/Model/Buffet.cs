@@ -125,9 +125,9 @@ namespace KF.Model {
 		public double ProductionTime {
 			get {
 				double totalTime = 0;
-				foreach (Recipe recipeItem in Recipes) {
-					if (recipeItem.IsDeleted.Equals(false)) {
-						totalTime += recipeItem.ProductionTime;
+				foreach (Recipe recipe in Recipes) {
+					if (recipe.IsDeleted.Equals(false)) {
+						totalTime += recipe.ProductionTime;
 					}
 				}
 				return totalTime;
@@ -138,9 +138,9 @@ namespace KF.Model {
 		public double PurchasePrice {
 			get {
 				double price = 0;
-				foreach (Recipe recipeItem in Recipes) {
-					if (recipeItem.IsDeleted.Equals(false)) {
-						price += recipeItem.PurchasePrice;
+				foreach (Recipe recipe in Recipes) {
+					if (recipe.IsDeleted.Equals(false)) {
+						price += recipe.PurchasePrice;
 					}
 				}
 				return price;
@@ -151,9 +151,9 @@ namespace KF.Model {
 		public double Volume {
 			get {
 				double volume = 0;
-				foreach (Recipe recipeItem in Recipes) {
-					if (recipeItem.IsDeleted.Equals(false)) {
-						volume += recipeItem.Volume;
+				foreach (Recipe recipe in Recipes) {
+					if (recipe.IsDeleted.Equals(false)) {
+						volume += recipe.Volume;
 					}
 				}
 				return volume;
@@ -211,8 +211,8 @@ namespace KF.Model {
 		/// </summary>
 		public bool HasChanged {
 			get {
-				foreach (Recipe recipeItem in Recipes) {
-					if (recipeItem.HasChanged) {
+				foreach (Recipe recipe in Recipes) {
+					if (recipe.HasChanged) {
 						return true;
 					}
 				}

@@ -98,12 +98,12 @@ namespace KF.Model {
 			get {
 				double price;
 				double total = 0.0;
-				foreach (Recipe recipeItem in this.Buffet.Recipes) {
-					if (!recipeItem.IsDeleted) {
-						if (recipeItem.Servings > 0 && this.Buffet.Servings > 0) {
+				foreach (Recipe recipe in this.Buffet.Recipes) {
+					if (!recipe.IsDeleted) {
+						if (recipe.Servings > 0 && this.Buffet.Servings > 0) {
 							try {
-								if ((recipeItem.Servings == 0.0) || (this.Buffet.Servings == 0.0)) throw new DivideByZeroException();
-								total += recipeItem.PurchasePrice / recipeItem.Servings * (recipeItem.Servings / this.Buffet.Servings);
+								if ((recipe.Servings == 0.0) || (this.Buffet.Servings == 0.0)) throw new DivideByZeroException();
+								total += recipe.PurchasePrice / recipe.Servings * (recipe.Servings / this.Buffet.Servings);
 							} catch {
 								total += 0.0;
 							}
@@ -125,12 +125,12 @@ namespace KF.Model {
 			get {
 				double price;
 				double total = 0.0;
-				foreach (Recipe recipeItem in this.Buffet.Recipes) {
-					if (!recipeItem.IsDeleted) {
-						if (recipeItem.Servings > 0 && this.Buffet.Servings > 0) {
+				foreach (Recipe recipe in this.Buffet.Recipes) {
+					if (!recipe.IsDeleted) {
+						if (recipe.Servings > 0 && this.Buffet.Servings > 0) {
 							try {
-								if ((recipeItem.Servings == 0.0) || (this.Buffet.Servings == 0.0)) throw new DivideByZeroException();
-								total += recipeItem.PurchasePrice / recipeItem.Servings * (recipeItem.Servings / this.Buffet.Servings);
+								if ((recipe.Servings == 0.0) || (this.Buffet.Servings == 0.0)) throw new DivideByZeroException();
+								total += recipe.PurchasePrice / recipe.Servings * (recipe.Servings / this.Buffet.Servings);
 							} catch {
 								total += 0.0;
 							}
@@ -235,11 +235,11 @@ namespace KF.Model {
 			get {
 				double price;
 				double total = 0.0;
-				foreach (Recipe recipeItem in this.Buffet.Recipes) {
-					if (recipeItem.IsDeleted.Equals(false)) {
+				foreach (Recipe recipe in this.Buffet.Recipes) {
+					if (recipe.IsDeleted.Equals(false)) {
 						try {
-							if ((recipeItem.Servings == 0.0) || (this.Buffet.Servings == 0.0)) throw new DivideByZeroException();
-							total += recipeItem.PurchasePrice / recipeItem.Servings * (recipeItem.Servings / this.Buffet.Servings);
+							if ((recipe.Servings == 0.0) || (this.Buffet.Servings == 0.0)) throw new DivideByZeroException();
+							total += recipe.PurchasePrice / recipe.Servings * (recipe.Servings / this.Buffet.Servings);
 						} catch {
 							total += 0.0;
 						}
@@ -275,11 +275,11 @@ namespace KF.Model {
 			get {
 				double price;
 				double total = 0.0;
-				foreach (Recipe recipeItem in this.Buffet.Recipes) {
-					if (recipeItem.IsDeleted.Equals(false)) {
+				foreach (Recipe recipe in this.Buffet.Recipes) {
+					if (recipe.IsDeleted.Equals(false)) {
 						try {
-							if ((recipeItem.Servings == 0.0) || (this.Buffet.Servings == 0.0)) throw new DivideByZeroException();
-							total += recipeItem.PurchasePrice / recipeItem.Servings * (recipeItem.Servings / this.Buffet.Servings);
+							if ((recipe.Servings == 0.0) || (this.Buffet.Servings == 0.0)) throw new DivideByZeroException();
+							total += recipe.PurchasePrice / recipe.Servings * (recipe.Servings / this.Buffet.Servings);
 						} catch {
 							total += 0.0;
 						}

@@ -182,17 +182,17 @@ namespace KF.Model {
 		/// Unit is shared by reference.
 		/// </summary>
 		public Ingredient GetCopy() {
-			Ingredient itemCopy = new Ingredient();
-			itemCopy.Description = this.Description;
-			itemCopy.Quantity = this.Quantity;
-			itemCopy.PurchasePricePerUnit = this.PurchasePricePerUnit;
-			itemCopy.PurchaseUnit = this.PurchaseUnit;
-			itemCopy.Unit = this.Unit;
-			itemCopy.IsDeleted = this.IsDeleted;
+			Ingredient ingredientCopy = new Ingredient();
+			ingredientCopy.Description = this.Description;
+			ingredientCopy.Quantity = this.Quantity;
+			ingredientCopy.PurchasePricePerUnit = this.PurchasePricePerUnit;
+			ingredientCopy.PurchaseUnit = this.PurchaseUnit;
+			ingredientCopy.Unit = this.Unit;
+			ingredientCopy.IsDeleted = this.IsDeleted;
 			foreach (IngredientItem ingredientItem in IngredientItems) {
-				itemCopy.IngredientItems.Add(ingredientItem.GetCopy());
+				ingredientCopy.IngredientItems.Add(ingredientItem.GetCopy());
 			}
-			return itemCopy;
+			return ingredientCopy;
 		}
 		#endregion
 		#region [ Created ]

@@ -151,10 +151,10 @@ namespace KF.Report
                         {
                             // The note box uses the space right of column 450 and below the
                             // current position.
-                            int width = e.PageSettings.PaperSize.Width - e.PageSettings.Margins.Left - currentPosition;
-                            int height = e.PageSettings.PaperSize.Height - e.PageSettings.Margins.Bottom - 450;
+                            int noteHeight = e.PageSettings.PaperSize.Width - e.PageSettings.Margins.Left - currentPosition;
+                            int noteWidth = e.PageSettings.PaperSize.Height - e.PageSettings.Margins.Bottom - 450;
 
-                            Rectangle noteRectangle = new Rectangle(450, currentPosition, height, width);
+                            Rectangle noteRectangle = new Rectangle(450, currentPosition, noteWidth, noteHeight);
                             graphics.DrawString(buffetCalculation.Buffet.Comment, font, Brushes.Black, noteRectangle);
                         }
 

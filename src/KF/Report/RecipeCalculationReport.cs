@@ -51,39 +51,39 @@ namespace KF.Report
             int contentWidth = e.PageSettings.PaperSize.Width - (e.PageSettings.Margins.Left + e.PageSettings.Margins.Right);
             // Running y position for the page. It starts at the right margin, the edge that acts
             // as the top in this orientation.
-            int maxHeight = e.PageSettings.Margins.Right;
+            int currentPosition = e.PageSettings.Margins.Right;
             try
             {
                 #region Rezeptdaten
                 if (printedPages.Equals(0))
                 {
-                    g.DrawString("Bezeichnung:", fontBold, Brushes.Black, 50, maxHeight);
-                    g.DrawString(recipeCalculation.Recipe.Description, font, Brushes.Black, 180, maxHeight);
-                    maxHeight += font.Height;
-                    g.DrawString("Gruppe:", fontBold, Brushes.Black, 50, maxHeight);
+                    g.DrawString("Bezeichnung:", fontBold, Brushes.Black, 50, currentPosition);
+                    g.DrawString(recipeCalculation.Recipe.Description, font, Brushes.Black, 180, currentPosition);
+                    currentPosition += font.Height;
+                    g.DrawString("Gruppe:", fontBold, Brushes.Black, 50, currentPosition);
                     if (recipeCalculation.Recipe.Course != null)
                     {
-                        g.DrawString(recipeCalculation.Recipe.Course.Description, font, Brushes.Black, 180, maxHeight);
+                        g.DrawString(recipeCalculation.Recipe.Course.Description, font, Brushes.Black, 180, currentPosition);
                     }
                     else
                     {
-                        g.DrawString("ohne Zuordnung", font, Brushes.Black, 180, maxHeight);
+                        g.DrawString("ohne Zuordnung", font, Brushes.Black, 180, currentPosition);
                     }
-                    maxHeight += font.Height;
-                    g.DrawString("Multiplikator:", fontBold, Brushes.Black, 50, maxHeight);
+                    currentPosition += font.Height;
+                    g.DrawString("Multiplikator:", fontBold, Brushes.Black, 50, currentPosition);
                     g.DrawString(string.Format("{0:n2}", recipeCalculation.Multiplicator),
-                                 font, Brushes.Black, 180, maxHeight);
-                    maxHeight += font.Height;
-                    g.DrawString("MwSt. %:", fontBold, Brushes.Black, 50, maxHeight);
+                                 font, Brushes.Black, 180, currentPosition);
+                    currentPosition += font.Height;
+                    g.DrawString("MwSt. %:", fontBold, Brushes.Black, 50, currentPosition);
                     // VAT is held as a whole percentage, while "p" multiplies by 100. For example,
                     // 19 becomes 0.19 and prints as 19.00 %.
                     g.DrawString(string.Format("{0:p2}", recipeCalculation.VAT / 100.00),
-                                 font, Brushes.Black, 180, maxHeight);
-                    maxHeight += font.Height;
-                    g.DrawString("Portionen:", fontBold, Brushes.Black, 50, maxHeight);
-                    g.DrawString(string.Format("{0:n0}", recipeCalculation.Recipe.Servings), font, Brushes.Black, 180, maxHeight);
+                                 font, Brushes.Black, 180, currentPosition);
+                    currentPosition += font.Height;
+                    g.DrawString("Portionen:", fontBold, Brushes.Black, 50, currentPosition);
+                    g.DrawString(string.Format("{0:n0}", recipeCalculation.Recipe.Servings), font, Brushes.Black, 180, currentPosition);
                     // The double line height leaves a blank line before the ingredient table.
-                    maxHeight += (font.Height * 2);
+                    currentPosition += (font.Height * 2);
                 }
                 #endregion
 
@@ -92,15 +92,15 @@ namespace KF.Report
                 // page that only holds the price section gets no table headers.
                 if (!printedRows.Equals(recipeCalculation.Recipe.RecipeItems.Count))
                 {
-                    g.DrawString("Zutat", fontBold, Brushes.Black, 50, maxHeight);
-                    g.DrawString("Gebinde", fontBold, Brushes.Black, 290, maxHeight);
-                    g.DrawString("EK-Preis", fontBold, Brushes.Black, 370, maxHeight);
-                    g.DrawString("Einsatz", fontBold, Brushes.Black, 450, maxHeight);
-                    g.DrawString("Verlust", fontBold, Brushes.Black, 520, maxHeight);
-                    g.DrawString("Gesamtmenge", fontBold, Brushes.Black, 590, maxHeight);
-                    g.DrawString("Gesamtsumme", fontBold, Brushes.Black, 715, maxHeight);
-                    g.DrawString("Volumen", fontBold, Brushes.Black, 845, maxHeight);
-                    maxHeight += fontBold.Height + 5;
+                    g.DrawString("Zutat", fontBold, Brushes.Black, 50, currentPosition);
+                    g.DrawString("Gebinde", fontBold, Brushes.Black, 290, currentPosition);
+                    g.DrawString("EK-Preis", fontBold, Brushes.Black, 370, currentPosition);
+                    g.DrawString("Einsatz", fontBold, Brushes.Black, 450, currentPosition);
+                    g.DrawString("Verlust", fontBold, Brushes.Black, 520, currentPosition);
+                    g.DrawString("Gesamtmenge", fontBold, Brushes.Black, 590, currentPosition);
+                    g.DrawString("Gesamtsumme", fontBold, Brushes.Black, 715, currentPosition);
+                    g.DrawString("Volumen", fontBold, Brushes.Black, 845, currentPosition);
+                    currentPosition += fontBold.Height + 5;
                 }
                 #endregion
 
@@ -110,44 +110,44 @@ namespace KF.Report
                 for (int i = printedRows; i <= recipeCalculation.Recipe.RecipeItems.Count - 1; i++)
                 {
                     //Zutat
-                    g.DrawString(recipeCalculation.Recipe.RecipeItems[i].Ingredient.Description, font, Brushes.Black, 50, maxHeight);
+                    g.DrawString(recipeCalculation.Recipe.RecipeItems[i].Ingredient.Description, font, Brushes.Black, 50, currentPosition);
                     //Einheit (Gebinde)
-                    g.DrawString(recipeCalculation.Recipe.RecipeItems[i].Ingredient.Unit.Description, font, Brushes.Black, 290, maxHeight);
+                    g.DrawString(recipeCalculation.Recipe.RecipeItems[i].Ingredient.Unit.Description, font, Brushes.Black, 290, currentPosition);
                     //EK-Netto
-                    g.DrawString(string.Format("{0:c3}", recipeCalculation.Recipe.RecipeItems[i].PurchasePrice), font, Brushes.Black, 370, maxHeight);
+                    g.DrawString(string.Format("{0:c3}", recipeCalculation.Recipe.RecipeItems[i].PurchasePrice), font, Brushes.Black, 370, currentPosition);
                     //Menge (Einsatz)
-                    g.DrawString(string.Format("{0:n3}", recipeCalculation.Recipe.RecipeItems[i].Quantity), font, Brushes.Black, 450, maxHeight);
+                    g.DrawString(string.Format("{0:n3}", recipeCalculation.Recipe.RecipeItems[i].Quantity), font, Brushes.Black, 450, currentPosition);
                     //Verlust
-                    g.DrawString(string.Format("{0:p0} {1}", recipeCalculation.Recipe.RecipeItems[i].Loss.ToString(), "%"), font, Brushes.Black, 520, maxHeight);
+                    g.DrawString(string.Format("{0:p0} {1}", recipeCalculation.Recipe.RecipeItems[i].Loss.ToString(), "%"), font, Brushes.Black, 520, currentPosition);
                     //Gesamtmenge
-                    g.DrawString(string.Format("{0:n3}", recipeCalculation.Recipe.RecipeItems[i].TotalQuantity), font, Brushes.Black, 590, maxHeight);
+                    g.DrawString(string.Format("{0:n3}", recipeCalculation.Recipe.RecipeItems[i].TotalQuantity), font, Brushes.Black, 590, currentPosition);
                     //Gesamtsumme
-                    g.DrawString(string.Format("{0:c2}", recipeCalculation.Recipe.RecipeItems[i].TotalPurchasePrice), font, Brushes.Black, 715, maxHeight);
+                    g.DrawString(string.Format("{0:c2}", recipeCalculation.Recipe.RecipeItems[i].TotalPurchasePrice), font, Brushes.Black, 715, currentPosition);
                     //Gesamtvolumen
-                    g.DrawString(string.Format("{0:n3} {1}", recipeCalculation.Recipe.RecipeItems[i].Volume, "KG"), font, Brushes.Black, 845, maxHeight);
+                    g.DrawString(string.Format("{0:n3} {1}", recipeCalculation.Recipe.RecipeItems[i].Volume, "KG"), font, Brushes.Black, 845, currentPosition);
 
                     // The counter is advanced before the totals check, so the totals line belongs
                     // to the page that draws the last row.
                     printedRows++;
-                    maxHeight += font.Height;
+                    currentPosition += font.Height;
 
                     #region Rezeptkosten
                     // The totals line under the sum and volume columns appears once, right after
                     // the last ingredient.
                     if (printedRows.Equals(recipeCalculation.Recipe.RecipeItems.Count))
                     {
-                        maxHeight += 2;
-                        g.DrawLine(blackPen, 715, maxHeight, 915, maxHeight);
-                        maxHeight += 5;
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Recipe.PurchasePrice), font, Brushes.Black, 715, maxHeight);
-                        g.DrawString(string.Format("{0:n3} KG", recipeCalculation.Recipe.Volume), font, Brushes.Black, 845, maxHeight);
-                        maxHeight += font.Height * 2;
+                        currentPosition += 2;
+                        g.DrawLine(blackPen, 715, currentPosition, 915, currentPosition);
+                        currentPosition += 5;
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Recipe.PurchasePrice), font, Brushes.Black, 715, currentPosition);
+                        g.DrawString(string.Format("{0:n3} KG", recipeCalculation.Recipe.Volume), font, Brushes.Black, 845, currentPosition);
+                        currentPosition += font.Height * 2;
                     }
                     #endregion
 
                     // The overflow check comes after the row is drawn, so a row can run past the
                     // limit before the break. The remaining rows go to the next page.
-                    if (maxHeight >= contentWidth)
+                    if (currentPosition >= contentWidth)
                     {
                         // HasMorePages makes the print system call OnPrintPage again for the next
                         // page. Leaving it unset ends the print job after this page.
@@ -155,7 +155,7 @@ namespace KF.Report
                         break;
                     }
                 }
-                maxHeight += 5;
+                currentPosition += 5;
                 #endregion
 
                 #region Preiskalkulation
@@ -166,79 +166,79 @@ namespace KF.Report
                     // The price block needs about 300 units of room. If there is less, the whole
                     // block moves to the next page. That page has no details and no table headers,
                     // because all rows are already done.
-                    if (maxHeight > e.PageSettings.PaperSize.Width - 300)
+                    if (currentPosition > e.PageSettings.PaperSize.Width - 300)
                     {
                         e.HasMorePages = true;
                     }
                     else
                     {
                         //1. und 2. Preis als Ueberschrifte
-                        g.DrawString("Preis 1", fontBold, Brushes.Black, 290, maxHeight);
-                        g.DrawString("Preis 2", fontBold, Brushes.Black, 370, maxHeight);
+                        g.DrawString("Preis 1", fontBold, Brushes.Black, 290, currentPosition);
+                        g.DrawString("Preis 2", fontBold, Brushes.Black, 370, currentPosition);
                         // Comment is compared to string.Empty, so a null Comment makes Equals
                         // throw. The catch block then logs the exception, and the page ends there.
                         if (!recipeCalculation.Recipe.Comment.Equals(string.Empty))
                         {
-                            g.DrawString("Bemerkungen / Notizen", fontBold, Brushes.Black, 450, maxHeight);
+                            g.DrawString("Bemerkungen / Notizen", fontBold, Brushes.Black, 450, currentPosition);
                         }
-                        maxHeight += font.Height + 5;
+                        currentPosition += font.Height + 5;
                         if (!recipeCalculation.Recipe.Comment.Equals(string.Empty))
                         {
                             // The free space below the current row becomes the rectangle's height,
                             // again taken from PaperSize.Width.
-                            int comHeight = e.PageSettings.PaperSize.Width - e.PageSettings.Margins.Left - maxHeight;
+                            int commentHeight = e.PageSettings.PaperSize.Width - e.PageSettings.Margins.Left - currentPosition;
                             // The rectangle's width reaches from x=450 to the bottom margin along
                             // PaperSize.Height. DrawString wraps the comment inside it and clips
                             // whatever does not fit.
-                            int comWidth = e.PageSettings.PaperSize.Height - e.PageSettings.Margins.Bottom - 450;
-                            Rectangle rectTemp = new Rectangle(450, maxHeight, comWidth, comHeight);
-                            g.DrawString(recipeCalculation.Recipe.Comment, font, Brushes.Black, rectTemp);
+                            int commentWidth = e.PageSettings.PaperSize.Height - e.PageSettings.Margins.Bottom - 450;
+                            Rectangle commentRectangle = new Rectangle(450, currentPosition, commentWidth, commentHeight);
+                            g.DrawString(recipeCalculation.Recipe.Comment, font, Brushes.Black, commentRectangle);
                         }
                         // The scenario rows start on the same y as the comment, so the comment
                         // sits to the right of the figures in column 450.
-                        g.DrawString("VK-Preis inkl. MwSt.", fontBold, Brushes.Black, 50, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.SalesPrice1), font, Brushes.Black, 290, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.SalesPrice2), font, Brushes.Black, 370, maxHeight);
-                        maxHeight += font.Height;
-                        g.DrawString("Endpreis netto", fontBold, Brushes.Black, 50, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price1Net), font, Brushes.Black, 290, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price2Net), font, Brushes.Black, 370, maxHeight);
-                        maxHeight += font.Height;
-                        g.DrawString("Wareneinsatzquote", fontBold, Brushes.Black, 50, maxHeight);
-                        g.DrawString(string.Format("{0:p2}", recipeCalculation.Price1Quote), font, Brushes.Black, 290, maxHeight);
-                        g.DrawString(string.Format("{0:p2}", recipeCalculation.Price2Quote), font, Brushes.Black, 370, maxHeight);
-                        maxHeight += font.Height;
-                        g.DrawString("Wareneinsatz", fontBold, Brushes.Black, 50, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price1CostOfSales), font, Brushes.Black, 290, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price2CostOfSales), font, Brushes.Black, 370, maxHeight);
-                        maxHeight += font.Height;
-                        g.DrawString("Deckungsbeitrag I", fontBold, Brushes.Black, 50, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price1ProfitMargin1), font, Brushes.Black, 290, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price2ProfitMargin1), font, Brushes.Black, 370, maxHeight);
-                        maxHeight += font.Height;
-                        g.DrawString("Produktionszeit in Min.", fontBold, Brushes.Black, 50, maxHeight);
+                        g.DrawString("VK-Preis inkl. MwSt.", fontBold, Brushes.Black, 50, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.SalesPrice1), font, Brushes.Black, 290, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.SalesPrice2), font, Brushes.Black, 370, currentPosition);
+                        currentPosition += font.Height;
+                        g.DrawString("Endpreis netto", fontBold, Brushes.Black, 50, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price1Net), font, Brushes.Black, 290, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price2Net), font, Brushes.Black, 370, currentPosition);
+                        currentPosition += font.Height;
+                        g.DrawString("Wareneinsatzquote", fontBold, Brushes.Black, 50, currentPosition);
+                        g.DrawString(string.Format("{0:p2}", recipeCalculation.Price1Quote), font, Brushes.Black, 290, currentPosition);
+                        g.DrawString(string.Format("{0:p2}", recipeCalculation.Price2Quote), font, Brushes.Black, 370, currentPosition);
+                        currentPosition += font.Height;
+                        g.DrawString("Wareneinsatz", fontBold, Brushes.Black, 50, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price1CostOfSales), font, Brushes.Black, 290, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price2CostOfSales), font, Brushes.Black, 370, currentPosition);
+                        currentPosition += font.Height;
+                        g.DrawString("Deckungsbeitrag I", fontBold, Brushes.Black, 50, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price1ProfitMargin1), font, Brushes.Black, 290, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price2ProfitMargin1), font, Brushes.Black, 370, currentPosition);
+                        currentPosition += font.Height;
+                        g.DrawString("Produktionszeit in Min.", fontBold, Brushes.Black, 50, currentPosition);
                         // Production time is the same for both scenarios, so the same value is
                         // printed in both columns.
-                        g.DrawString(string.Format("{0:n2}", recipeCalculation.Recipe.ProductionTime), font, Brushes.Black, 290, maxHeight);
-                        g.DrawString(string.Format("{0:n2}", recipeCalculation.Recipe.ProductionTime), font, Brushes.Black, 370, maxHeight);
-                        maxHeight += font.Height;
-                        g.DrawString("Anteilige Personalkosten", fontBold, Brushes.Black, 50, maxHeight);
-                        g.DrawString(string.Format("{0:p2}", recipeCalculation.Price1PersonnelCostsPercent), font, Brushes.Black, 290, maxHeight);
-                        g.DrawString(string.Format("{0:p2}", recipeCalculation.Price2PersonnelCostsPercent), font, Brushes.Black, 370, maxHeight);
-                        maxHeight += font.Height;
+                        g.DrawString(string.Format("{0:n2}", recipeCalculation.Recipe.ProductionTime), font, Brushes.Black, 290, currentPosition);
+                        g.DrawString(string.Format("{0:n2}", recipeCalculation.Recipe.ProductionTime), font, Brushes.Black, 370, currentPosition);
+                        currentPosition += font.Height;
+                        g.DrawString("Anteilige Personalkosten", fontBold, Brushes.Black, 50, currentPosition);
+                        g.DrawString(string.Format("{0:p2}", recipeCalculation.Price1PersonnelCostsPercent), font, Brushes.Black, 290, currentPosition);
+                        g.DrawString(string.Format("{0:p2}", recipeCalculation.Price2PersonnelCostsPercent), font, Brushes.Black, 370, currentPosition);
+                        currentPosition += font.Height;
                         // This label repeats the one above. Here the row shows the staff cost
                         // amount, while the row above shows its share as a percentage.
-                        g.DrawString("Anteilige Personalkosten", fontBold, Brushes.Black, 50, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price1PersonnelCosts), font, Brushes.Black, 290, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price2PersonnelCosts), font, Brushes.Black, 370, maxHeight);
-                        maxHeight += font.Height;
-                        g.DrawString("Deckungsbeitrag II", fontBold, Brushes.Black, 50, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price1ProfitMargin2), font, Brushes.Black, 290, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price2ProfitMargin2), font, Brushes.Black, 370, maxHeight);
-                        maxHeight += font.Height;
-                        g.DrawString("Empfohlener VK-Preis", fontBold, Brushes.Black, 50, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price1SuggestedSalesPrice), font, Brushes.Black, 290, maxHeight);
-                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price2SuggestedSalesPrice), font, Brushes.Black, 370, maxHeight);
+                        g.DrawString("Anteilige Personalkosten", fontBold, Brushes.Black, 50, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price1PersonnelCosts), font, Brushes.Black, 290, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price2PersonnelCosts), font, Brushes.Black, 370, currentPosition);
+                        currentPosition += font.Height;
+                        g.DrawString("Deckungsbeitrag II", fontBold, Brushes.Black, 50, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price1ProfitMargin2), font, Brushes.Black, 290, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price2ProfitMargin2), font, Brushes.Black, 370, currentPosition);
+                        currentPosition += font.Height;
+                        g.DrawString("Empfohlener VK-Preis", fontBold, Brushes.Black, 50, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price1SuggestedSalesPrice), font, Brushes.Black, 290, currentPosition);
+                        g.DrawString(string.Format("{0:c2}", recipeCalculation.Price2SuggestedSalesPrice), font, Brushes.Black, 370, currentPosition);
                     }
                 }
                 #endregion
