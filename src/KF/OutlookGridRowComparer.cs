@@ -14,22 +14,22 @@ namespace KF {
         /// <summary>
         /// Culumn index of the active group.
         /// </summary>
-        private int columnIndex1;
+        private int primaryColumnIndex;
 
         /// <summary>
         /// Culumn index of the following level.
         /// </summary>
-        private int columnIndex2;
+        private int secondaryColumnIndex;
         
         /// <summary>
         /// Constructs a comparer instance.
         /// </summary>
-        /// <param name="columnIndex1">The column index of the active group by which you want to sort the rows.</param>
-        /// <param name="columnIndex2">The column index of the following level, used when the first values are equal.</param>
+        /// <param name="primaryColumnIndex">The column index of the active group by which you want to sort the rows.</param>
+        /// <param name="secondaryColumnIndex">The column index of the following level, used when the first values are equal.</param>
         /// <param name="direction">The direction by which you want to sort.</param>
-        public OutlookGridRowComparer(int columnIndex1, int columnIndex2, ListSortDirection direction) {
-            this.columnIndex1 = columnIndex1;
-            this.columnIndex2 = columnIndex2;
+        public OutlookGridRowComparer(int primaryColumnIndex, int secondaryColumnIndex, ListSortDirection direction) {
+            this.primaryColumnIndex = primaryColumnIndex;
+            this.secondaryColumnIndex = secondaryColumnIndex;
             this.direction = direction;
         }
         
@@ -39,11 +39,11 @@ namespace KF {
 
             // Cell values are compared as strings, so "10" sorts before "9". A null cell value
             // throws. Descending order is made by flipping the sign of the result.
-            int result = string.Compare(r1.Cells[columnIndex1].Value.ToString(), r2.Cells[columnIndex1].Value.ToString()) * ((direction == ListSortDirection.Ascending) ? 1 : -1);
+            int result = string.Compare(r1.Cells[primaryColumnIndex].Value.ToString(), r2.Cells[primaryColumnIndex].Value.ToString()) * ((direction == ListSortDirection.Ascending) ? 1 : -1);
 
             // The second column only breaks ties on the first and is sorted in the same direction.
             if (result == 0)
-                result = string.Compare(r1.Cells[columnIndex2].Value.ToString(), r2.Cells[columnIndex2].Value.ToString()) * ((direction == ListSortDirection.Ascending) ? 1 : -1);
+                result = string.Compare(r1.Cells[secondaryColumnIndex].Value.ToString(), r2.Cells[secondaryColumnIndex].Value.ToString()) * ((direction == ListSortDirection.Ascending) ? 1 : -1);
             
             return result;
         }

@@ -70,11 +70,11 @@ namespace KF.View
 		{
 			get 
 			{
-				double quantity = 0;
+				double purchaseUnit = 0;
 				// If parsing fails, this returns 0. The null provider means the current culture's
 				// separators apply, so "2,500" parses as 2.5 under a German culture.
-				double.TryParse(txtPurchaseUnit.Text, System.Globalization.NumberStyles.Number, null, out quantity);
-				return quantity;
+				double.TryParse(txtPurchaseUnit.Text, System.Globalization.NumberStyles.Number, null, out purchaseUnit);
+				return purchaseUnit;
 			}
 			set 
 			{
@@ -89,11 +89,11 @@ namespace KF.View
 		{
 			get 
 			{
-				double purchasePrice = 0;
+				double purchasePricePerUnit = 0;
 				// Currency style accepts the currency symbol that the "c2" setter writes, so the
 				// displayed text parses back to its value.
-				double.TryParse(txtPurchasePricePerUnit.Text, System.Globalization.NumberStyles.Currency, null, out purchasePrice);
-				return purchasePrice;
+				double.TryParse(txtPurchasePricePerUnit.Text, System.Globalization.NumberStyles.Currency, null, out purchasePricePerUnit);
+				return purchasePricePerUnit;
 			}
 			set 
 			{
