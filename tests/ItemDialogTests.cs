@@ -118,13 +118,7 @@ namespace KF.Tests
 			butter.PurchasePricePerUnit = 3;
 			new IngredientBackend().Save(butter, new System.Collections.Generic.List<Ingredient>());
 
-			using (System.Data.SQLite.SQLiteConnection cn = new System.Data.SQLite.SQLiteConnection(Constants.DATABASE_CONNECTION_STRING))
-			{
-				cn.Open();
-				System.Data.SQLite.SQLiteCommand cmd = new System.Data.SQLite.SQLiteCommand("SELECT PurchasePricePerUnit FROM ingredients WHERE ID = @ID", cn);
-				cmd.Parameters.AddWithValue("@ID", dough.ID);
-				Assert.Equal(3.0, Convert.ToDouble(cmd.ExecuteScalar()));
-			}
+			Assert.Equal(3.0, Convert.ToDouble(Sql("SELECT PurchasePricePerUnit FROM ingredients WHERE ID = @ID", new System.Data.SQLite.SQLiteParameter("@ID", dough.ID))));
 		}
 
 		[Fact]

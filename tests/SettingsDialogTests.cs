@@ -106,14 +106,8 @@ namespace KF.Tests
 			Assert.EndsWith("Vorspeise 0,3; Dessert 0", StoredCourses());
 
 			Course used = new CourseBackend().GetAll().Find(c => c.Description == "Vorspeise");
-			using (SQLiteConnection cn = new SQLiteConnection(Constants.DATABASE_CONNECTION_STRING))
-			{
-				cn.Open();
-				SQLiteCommand cmd = new SQLiteCommand("INSERT INTO recipes (Description, Servings, ProductionTime, Course_ID, Comment, Created, Modified, Deleted) VALUES ('Suppe', 1, 0, @ID, '', @Now, @Now, 0)", cn);
-				cmd.Parameters.AddWithValue("@ID", used.ID);
-				cmd.Parameters.AddWithValue("@Now", DateTime.Now);
-				cmd.ExecuteNonQuery();
-			}
+			TestSupport.Sql("INSERT INTO recipes (Description, Servings, ProductionTime, Course_ID, Comment, Created, Modified, Deleted) VALUES ('Suppe', 1, 0, @ID, '', @Now, @Now, 0)",
+				new SQLiteParameter("@ID", used.ID), new SQLiteParameter("@Now", DateTime.Now));
 			int count = new CourseBackend().GetAll().Count;
 			TestSupport.OnNextDialog(form =>
 			{

@@ -54,13 +54,15 @@ namespace KF.Tests
 			handlers.Clear();
 		}
 
-		/// <summary>Runs SQL on the database of the data folder and returns its first value.</summary>
-		public static object Sql(string sql)
+		/// <summary>Runs SQL with its parameters on the database of the data folder and returns its first value.</summary>
+		public static object Sql(string sql, params SQLiteParameter[] parameters)
 		{
 			using (SQLiteConnection cn = new SQLiteConnection(Constants.DATABASE_CONNECTION_STRING))
 			{
 				cn.Open();
-				return new SQLiteCommand(sql, cn).ExecuteScalar();
+				SQLiteCommand cmd = new SQLiteCommand(sql, cn);
+				cmd.Parameters.AddRange(parameters);
+				return cmd.ExecuteScalar();
 			}
 		}
 
